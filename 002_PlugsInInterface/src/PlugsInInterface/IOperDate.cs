@@ -1,0 +1,16 @@
+namespace PlugsInInterface
+{
+    public interface IOperDate
+    {
+        ServiceInfo operdate(ServiceInfo s);
+
+        void Opertion();
+
+        int getPriority();
+    }
+
+
+
+
+
+}

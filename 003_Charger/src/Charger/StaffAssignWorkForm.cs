@@ -1,0 +1,272 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using charger.BLL;
+using System.IO;
+
+namespace charger
+{
+    public partial class StaffAssignWorkForm : Form
+    {
+        private StaffAssignWork StaffAssignWork_;
+        private ServiceKindBLL service_;
+        private StaffBLL staffBLL_;
+        public List<Staffwork> stafflist;
+        private SystemSet system;
+        public int serial;
+
+        public StaffAssignWorkForm()
+        {
+            InitializeComponent();
+            StaffAssignWork_ = new StaffAssignWork();
+            service_ = new ServiceKindBLL();
+            staffBLL_ = new StaffBLL();
+            stafflist = new List<Staffwork>();
+            system = new SystemSet();
+            serial = system.serial;
+        }
+
+        private void StaffAssignWorkForm_Load(object sender, EventArgs e)
+        {
+            List<ServiceKind> s = service_.GetAllServiceKind();
+            foreach (ServiceKind f in s)
+            {
+                comboBoxServiceKind.Items.Add(f.serviceKindName);
+            }
+            InitializeStaff();
+        }
+
+        private void InitializeStaff()
+        {
+            comboBoxStaff.Items.Clear();
+            List<StaffState> l = StaffAssignWork_.getallStaffState();
+            foreach (StaffState c in l)
+            {
+                if (c.state == 2)
+                {
+                    comboBoxStaff.Items.Add(c.StaffId + " " + c.StaffName);
+                }
+            }
+            listView.Items.Clear();
+            foreach (Staffwork c in stafflist)
+            {
+                if (c.isWork)
+                {
+                    ListViewItem item = listView.Items.Add(c.staffId);
+                    item.SubItems.Add(c.staffName);
+                    item.SubItems.Add(service_.FindServiceKindById(c.serviceId).serviceKindName);
+                    if (c.number == 0)
+                    {
+                        item.SubItems.Add("");
+                    }
+                    else
+                    {
+                        item.SubItems.Add(c.number.ToString());
+                    }
+                    string mode = "";
+                    if (c.serviceMode == 2)
+                    {
+                        mode = "轮钟";
+                    }
+                    else if (c.serviceMode == 1)
+                    {
+                        mode = "点钟";
+                    }
+                    else if (c.serviceMode == 4)
+                    {
+                        mode = "插钟";
+                    }
+                    else if (c.serviceMode == 3)
+                    {
+                        mode = "不排钟";
+                    }
+                    item.SubItems.Add(mode);
+                }
+            }
+        }
+
+        private void comboBoxServiceKind_TextChanged(object sender, EventArgs e)
+        {
+            if (comboBoxServiceMode.Text == "轮钟")
+            {
+                string staffid = StaffAssignWork_.FindNextStaff(service_.FindServiceKindByName(comboBoxServiceKind.Text).Id, stafflist);
+                if (staffid != "")
+                {
+                    comboBoxStaff.DropDownStyle = ComboBoxStyle.Simple;
+                    comboBoxStaff.Text = staffid + " " + staffBLL_.FindStaffById(staffid).staffName;
+                    comboBoxStaff.Enabled = false;
+                }
+                else
+                {
+                    comboBoxStaff.DropDownStyle = ComboBoxStyle.Simple;
+                    comboBoxStaff.Text = "";
+                    comboBoxStaff.Enabled = false;
+                }
+            }
+            else
+            {
+                comboBoxStaff.DropDownStyle = ComboBoxStyle.DropDownList;
+                comboBoxStaff.Enabled = true;
+            }
+        }
+
+        private void comboBoxServiceMode_TextChanged(object sender, EventArgs e)
+        {
+            if (comboBoxServiceKind.Text != "")
+            {
+                if (comboBoxServiceMode.Text == "轮钟")
+                {
+                    string staffid = StaffAssignWork_.FindNextStaff(service_.FindServiceKindByName(comboBoxServiceKind.Text).Id, stafflist);
+                    if (staffid != "")
+                    {
+                        comboBoxStaff.DropDownStyle = ComboBoxStyle.Simple;
+                        comboBoxStaff.Text = staffid + " " + staffBLL_.FindStaffById(staffid).staffName;
+                        comboBoxStaff.Enabled = false;
+                    }
+                    else
+                    {
+                        comboBoxStaff.DropDownStyle = ComboBoxStyle.Simple;
+                        comboBoxStaff.Text = "";
+                        comboBoxStaff.Enabled = false;
+                    }
+                }
+                else
+                {
+                    comboBoxStaff.DropDownStyle = ComboBoxStyle.DropDownList;
+                    comboBoxStaff.Enabled = true;
+                }
+            }
+            else
+            {
+                comboBoxStaff.DropDownStyle = ComboBoxStyle.DropDownList;
+                comboBoxStaff.Enabled = true;
+            }
+        }
+
+        private void buttonAdd_Click(object sender, EventArgs e)
+        {
+            double num = 0;
+            if (textBoxNumber.Text != "")
+            {
+                try
+                {
+                    if (double.Parse(Communal.StringReplace(textBoxNumber.Text)) <= 0)
+                    {
+                        MessageBox.Show("小时次数必须为大于0的数");
+                        textBoxNumber.Focus();
+                        return;
+                    }
+                    num = double.Parse(Communal.StringReplace(textBoxNumber.Text));
+                }
+                catch
+                {
+                    MessageBox.Show("小时次数必须为有效的数字");
+                    textBoxNumber.Focus();
+                    return;
+                }
+            }
+            if (comboBoxServiceKind.Text == "")
+            {
+                MessageBox.Show("请选择服务项目");
+                comboBoxServiceKind.Focus();
+                return;
+            }
+            if (comboBoxServiceMode.Text == "")
+            {
+                MessageBox.Show("请选择排钟方式");
+                comboBoxServiceMode.Focus();
+                return;
+            }
+            if (comboBoxStaff.Text == "")
+            {
+                MessageBox.Show("请选择员工");
+                comboBoxStaff.Focus();
+                return;
+            }
+            char[] splitter = { ' ' };
+            string[] split = null;
+            split = comboBoxStaff.Text.Split(splitter, 2);
+            string staffid = split[0].ToString();
+            string staffname = split[1].ToString();
+            int mode = 0;
+            try
+            {
+                if (comboBoxServiceMode.Text == "轮钟")
+                {
+                    mode = 2;
+                    StaffAssignWork_.Turn(staffid, service_.FindServiceKindByName(comboBoxServiceKind.Text).Id, num);
+                }
+                else if (comboBoxServiceMode.Text == "点钟")
+                {
+                    mode = 1;
+                    StaffAssignWork_.Assign(staffid, service_.FindServiceKindByName(comboBoxServiceKind.Text).Id, num);
+                }
+                else if (comboBoxServiceMode.Text == "插钟")
+                {
+                    mode = 4;
+                    StaffAssignWork_.Insert(staffid, service_.FindServiceKindByName(comboBoxServiceKind.Text).Id, num);
+                }
+                else
+                {
+                    mode = 3;
+                    StaffAssignWork_.NoTurn(staffid, service_.FindServiceKindByName(comboBoxServiceKind.Text).Id, num);
+                }
+                stafflist.Add(new Staffwork(staffid, staffname, service_.FindServiceKindByName(comboBoxServiceKind.Text).Id, num,
+                    mode, true));
+
+                StreamWriter ss = new StreamWriter(WorkPath.path+"\\temp.tmp", true);
+                ss.WriteLine(staffid);
+                ss.Close();
+         
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("操作失败 原因：" + ex.Message);
+                return;
+            }
+            if (comboBoxServiceMode.Text == "轮钟")
+            {
+                string staffid1 = StaffAssignWork_.FindNextStaff(service_.FindServiceKindByName(comboBoxServiceKind.Text).Id, stafflist);
+                if (staffid1 != "")
+                {
+                    comboBoxStaff.DropDownStyle = ComboBoxStyle.Simple;
+                    comboBoxStaff.Text = staffid1 + " " + staffBLL_.FindStaffById(staffid1).staffName;
+                    comboBoxStaff.Enabled = false;
+                }
+                else
+                {
+                    comboBoxStaff.DropDownStyle = ComboBoxStyle.Simple;
+                    comboBoxStaff.Text = "";
+                    comboBoxStaff.Enabled = false;
+                }
+            }
+            InitializeStaff();
+
+        }
+
+        private void buttonOK_Click(object sender, EventArgs e)
+        {
+            if (listView.Items.Count == 0)
+            {
+                MessageBox.Show("没有添加员工上钟，请先添加");
+                this.DialogResult = DialogResult.None;
+                return;
+            }
+            try
+            {
+                system.serial++;
+                if (system.serial >= 1000)
+                {
+                    system.serial = 1;
+                }
+                system.saveSystemset();
+            }
+            catch(Exception ex)
+            {
+                MessageBox.Show("操作失败 原因：" + ex.Message);
+            }
+
+
+        }
+    }
+}

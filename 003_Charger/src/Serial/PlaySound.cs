@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+using System.Media;
+
+namespace charger
+{
+    public static class PlaySound
+    {
+        public static void Play(string path)
+        {
+            SoundPlayer my = new SoundPlayer();
+            my.SoundLocation = path;      //这里写声音文件的路径
+            my.Play();
+        }
+    }
+}

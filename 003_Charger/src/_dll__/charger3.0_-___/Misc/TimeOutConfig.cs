@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using charger;
+using Lephone.Data.Model;
+using Lephone.Data;
+using Lephone.Util;
+
+namespace charger
+{
+    public static class TimeOutConfig
+    {
+        /// <summary>
+        /// 获取配置
+        /// </summary>
+       public static List<TimeOutSetDataType> getConfig() 
+        {
+            List<TimeOutSetDataType> list = DbEntry.From<TimeOutSetDataType>().Where(WhereCondition.EmptyCondition).Select();
+            return list;
+        }
+        public static void saveConfig(List<TimeOutSetDataType> list) 
+        {
+            DbEntry.UsingTransaction(()=>{
+                DbEntry.Delete<TimeOutSetDataType>(WhereCondition.EmptyCondition);
+                foreach (TimeOutSetDataType it in list)
+                {
+                    it.Id = 0;
+                    DbEntry.Save(it);
+                }
+            });
+        }
+    }
+}

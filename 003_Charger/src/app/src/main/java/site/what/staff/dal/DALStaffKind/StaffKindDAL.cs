@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Data;
+using Lephone.Data;
+
+namespace charger.DAL
+{
+    class StaffKindDAL : IStaffKind
+    {
+
+        public StaffKindDAL()
+        { }
+
+        public void AddStaffKind(StaffKind staffKind)
+        {
+            DbEntry.Save(staffKind);
+        }
+
+        public void DeleteStaffKind(long staffKindId)
+        {
+            StaffKind deleteSK = DbEntry.GetObject<StaffKind>(CK.K["Id"] == staffKindId);
+            DbEntry.Delete(deleteSK);
+        }
+
+        public void ModifyStaffKind(StaffKind staffKind)
+        {
+            DbEntry.Save(staffKind);
+        }
+
+        public List<StaffKind> GetAllStaffKind()
+        {
+            List<StaffKind> StaffKindList = DbEntry.From<StaffKind>().Where(WhereCondition.EmptyCondition).Select();
+
+            return StaffKindList;
+        }
+
+
+        public string FindStaffKindNameByStaffKindId(long Id)
+        {
+            return DbEntry.GetObject<StaffKind>(CK.K["Id"] == Id).staffKindName;
+        }
+
+
+        public long FindStaffKindIdByStaffName(string StaffKindName)
+        {
+            long staffKindId = -1;
+            StaffKind staffName = DbEntry.GetObject<StaffKind>(CK.K["staffKindName"] == StaffKindName);
+            if (staffName != null)
+            {
+                staffKindId = staffName.Id;
+            }
+
+            return staffKindId;
+        }
+    }
+}

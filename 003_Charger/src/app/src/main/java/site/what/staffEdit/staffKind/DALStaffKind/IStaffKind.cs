@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace charger.DAL
+{
+    interface IStaffKind
+    {
+
+        void AddStaffKind(StaffKind staffKind);
+        void DeleteStaffKind(long staffKindId);
+        void ModifyStaffKind(StaffKind staffKind);
+        List<StaffKind> GetAllStaffKind();
+        string FindStaffKindNameByStaffKindId(long Id);
+        long FindStaffKindIdByStaffName(string StaffKindName);
+    }
+}

@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using Lephone.Data;
+using Lephone.Data.Definition;
+using Lephone.Util.Text;
+using Lephone.Data.Common;
+namespace charger
+{
+   public static class UnSaleServiceConfig
+    {
+
+        public static List<UnSaleServiceDataType> getConfig()
+        {
+            List<UnSaleServiceDataType> list = DbEntry.From<UnSaleServiceDataType>().Where(WhereCondition.EmptyCondition).Select();
+            return list;
+        }
+
+        public static void saveConfig(List<UnSaleServiceDataType> list)
+        {
+            DbEntry.UsingTransaction(
+    delegate
+    {
+        DbEntry.Delete<UnSaleServiceDataType>(WhereCondition.EmptyCondition);
+        foreach (UnSaleServiceDataType dataType in list)
+        {
+            dataType.Id = 0;
+            DbEntry.Save(dataType);
+        }
+    });
+        }
+    }
+}

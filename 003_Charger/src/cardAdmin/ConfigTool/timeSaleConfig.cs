@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using Lephone.Data;
+using Lephone.Data.Definition;
+using Lephone.Util.Text;
+using Lephone.Data.Common;
+namespace charger
+{
+   public static class timeSaleConfig
+    {
+
+        public static List<timeSaleConfigDataType> getConfig()
+        {
+
+            List<timeSaleConfigDataType> list = DbEntry.From<timeSaleConfigDataType>().Where(WhereCondition.EmptyCondition).Select();
+            return list;
+        }
+
+        public static void saveConfig(List<timeSaleConfigDataType> list)
+        {
+
+            DbEntry.UsingTransaction(
+               delegate
+               {
+                   DbEntry.Delete<timeSaleConfigDataType>(WhereCondition.EmptyCondition);
+                   foreach (timeSaleConfigDataType dataType in list)
+                   {
+                       dataType.Id = 0;
+                       DbEntry.Save(dataType);
+                   }
+
+               });
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using Lephone.Data.Model;
+using Lephone.Data;
+using Lephone.Util;
+namespace charger
+{
+    public class ParamAdmin
+    {
+        
+        public ParamAdmin() { 
+        }
+       
+        public bool GetValue(List<Param> paramList) {
+            DbEntry.UsingTransaction(() =>
+            {
+                foreach (Param _tmpp in paramList)
+                {
+                    _tmpp.Value = DbEntry.GetObject<Param>(CK.K["ParamName"] == _tmpp.ParamName).Value;
+                }
+            });
+            return true;
+        }
+        public bool SetParam(Param param) {
+            try
+            {
+                Param pr = DbEntry.GetObject<Param>(CK.K["ParamName"] == param.ParamName);
+                pr.Value = param.Value;
+                DbEntry.Save(pr);
+            }
+            catch {
+            
+                throw;
+            }
+            return true;
+        }
+        public bool SetAllParam(List<Param> paramList) {
+            try
+            {
+                DbEntry.UsingTransaction(() =>
+                {
+                    foreach (Param _tmpp in paramList)
+                    {
+                        Param pr = DbEntry.GetObject<Param>(CK.K["ParamName"] == _tmpp.ParamName);
+                        pr.Value = _tmpp.Value;
+                        DbEntry.Save(pr);
+                    }
+                });
+            }
+            catch {
+                throw;
+            }
+            return true;
+        }
+        public void AddParam(Param param) {
+            DbEntry.Save(param);
+        }
+        
+    }
+}

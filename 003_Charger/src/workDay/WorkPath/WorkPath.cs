@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+namespace charger
+{
+   public class WorkPath
+    {
+        public static String path ;
+    }
+}

@@ -1,0 +1,127 @@
+using StaffPercentInterface;
+using System.IO;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace countstaffPercent
+{
+    public class countPercentConfig
+    {
+        private System.Collections.Generic.List<countPercentConfigDataType> dataTypeList;
+
+        private string indexFileDir;
+
+        private string updateRemoteConfigFile;
+
+        private int indexPeriod;
+
+        public System.Collections.Generic.List<countPercentConfigDataType> DataTypeList
+        {
+            get
+            {
+                return this.dataTypeList;
+            }
+            set
+            {
+                this.dataTypeList = value;
+            }
+        }
+
+        public string IndexFileDir
+        {
+            get
+            {
+                return this.indexFileDir;
+            }
+            set
+            {
+                this.indexFileDir = value;
+            }
+        }
+
+        public string UpdateRemoteConfigFile
+        {
+            get
+            {
+                return this.updateRemoteConfigFile;
+            }
+            set
+            {
+                this.updateRemoteConfigFile = value;
+            }
+        }
+
+        public int IndexPeriod
+        {
+            get
+            {
+                return this.indexPeriod;
+            }
+            set
+            {
+                this.indexPeriod = value;
+            }
+        }
+
+        public countPercentConfig()
+        {
+            this.dataTypeList = new System.Collections.Generic.List<countPercentConfigDataType>();
+        }
+
+        public static countPercentConfig LoadConfig(string file)
+        {
+            countPercentConfig result;
+            if (!System.IO.File.Exists(file))
+            {
+                countPercentConfig indexConfig = new countPercentConfig();
+                indexConfig.SaveConfig(file);
+                result = indexConfig;
+            }
+            else
+            {
+                XmlSerializer xs = new XmlSerializer(typeof(countPercentConfig));
+                StreamReader reader = new StreamReader(file);
+                XmlReaderSettings settings = new XmlReaderSettings();
+                settings.DtdProcessing = DtdProcessing.Prohibit;
+                settings.XmlResolver = null;
+                XmlReader xmlReader = XmlReader.Create(reader, settings);
+                result = (xs.Deserialize(xmlReader) as countPercentConfig);
+                xmlReader.Close();
+                reader.Close();
+            }
+            return result;
+        }
+
+        public void SaveConfig(string file)
+        {
+            XmlSerializer xs = new XmlSerializer(typeof(countPercentConfig));
+            StreamWriter writer = new StreamWriter(file);
+            xs.Serialize(writer, this);
+            writer.Close();
+        }
+    }
+
+    public class countPercentConfigDataType
+    {
+        [XmlAttribute("ServiceName")]
+        public string ServiceName
+        {
+            get;
+            set;
+        }
+
+        [XmlAttribute("Number")]
+        public double Number
+        {
+            get;
+            set;
+        }
+
+        [XmlAttribute("extended")]
+        public double extended
+        {
+            get;
+            set;
+        }
+    }
+}
