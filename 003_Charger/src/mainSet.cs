@@ -962,6 +962,7 @@ namespace charger
                             }
                         }
                     }
+                    ConnectWorkRecordBLL_.DelBatchRecord(result);
                 }
             }
         }

@@ -1,0 +1,30 @@
+using System;
+using System.Windows.Forms;
+using charger.BLL;
+
+namespace charger
+{
+    /// <summary>
+    /// 相同提成设置：为多个员工设置同样的提成，已有的同条件设置被替换
+    /// </summary>
+    public class SameStaffPercentageSet : AddStaffPercentageForm
+    {
+        public SameStaffPercentageSet()
+        {
+            this.Text = "相同提成设置";
+        }
+
+        protected override void Save()
+        {
+            try
+            {
+                new StaffPercentageBLL().AddRecordList(GetStaffPercentage());
+            }
+            catch (Exception m)
+            {
+                MessageBox.Show("操作失败" + m.Message);
+                DialogResult = DialogResult.None;
+            }
+        }
+    }
+}
