@@ -15,9 +15,15 @@ namespace charger.Tests
     /// </summary>
     public class Issue10SettingsTests
     {
-        readonly Mainview mv = TestApp.Start();
+        readonly Mainview mv;
         readonly UserAdminBLL users = new UserAdminBLL();
         Exception failure;
+
+        public Issue10SettingsTests()
+        {
+            ThisUserRight.UserName = null;   // as at program start (a previous test's login is static)
+            mv = TestApp.Start();
+        }
 
         /// <summary>Opens SetForm through Mainview.SystemSet(); act runs once it is shown (from its own message loop, so that
         /// the dialogs act opens are answered too); then the window is closed unless act closed it.</summary>
@@ -211,9 +217,9 @@ namespace charger.Tests
             var kinds = new CustomerKindBLL();
             int before = kinds.GetAllCustomerKind().Count;
             InSetForm(f => { Click(f, "buttonAddCustomerKind_Click"); Click(f, "buttonAddCustomerKind_Click"); },
-                Dialogs.On<AddCustomerKindForm>(a => { Fill(a, "textBoxKindName", "金卡", "textBoxAgio", "85"); Ok(a); }));
+                Dialogs.On<AddCustomerKindForm>(a => { Fill(a, "textBoxKindName", "钻石卡", "textBoxAgio", "85"); Ok(a); }));
             Assert.Contains(Dialogs.Messages, m => m.StartsWith("添加类型失败"));
-            CustomerKind kind = kinds.FindCustomerKindByKindName("金卡");
+            CustomerKind kind = kinds.FindCustomerKindByKindName("钻石卡");
             Assert.Equal(before + 1, kinds.GetAllCustomerKind().Count);
             new PresentMoneyBLL().addrecord(new PresentMoney(1000, 100, 0, kind.Id));
 
@@ -246,7 +252,7 @@ namespace charger.Tests
             Assert.Equal(new DateTime(1980, 2, 3), added.staffBirthday);
 
             InSetForm(f => { Pick(f, "tabPageStaffAdmin", "listViewStaff", "01"); Click(f, "ModifyStaffToolStripMenuItem_Click"); },
-                Dialogs.On<ModifyStaffForm>(m => { Fill(m, "textBoxStaffId", "02", "textBoxStaffName", "王小五", "textBoxBirthday", ""); Ok(m); }));
+                Dialogs.On<ModifyStaffForm>(m => { Fill(m, "textBoxStaffName", "王小五", "textBoxBirthday", ""); Ok(m); }));
             Staff modified = Assert.Single(staff.GetAllStaff());
             Assert.Equal(new[] { "01", "王小五" }, new[] { modified.staffId, modified.staffName });
             Assert.Equal(DateTime.Parse("1900-01-01"), modified.staffBirthday);
@@ -302,7 +308,7 @@ namespace charger.Tests
             InSetForm(f => { Pick(f, "tabPageStaffPercentage", "listViewStaffPercentage", first.Id.ToString()); Click(f, "ModifyStaffPercentageToolStripMenuItem_Click"); },
                 Dialogs.On<ModifyStaffPercentage>(m => { F<ComboBox>(m, "comboBoxPercentageMode").SelectedIndex = 1; Fill(m, "textBoxPercentage", "30"); Ok(m); }));
             StaffPercentage changed = bll.FindPercentageByRecordId((int)first.Id);
-            Assert.Equal(new[] { 2, 30, 1 }, new[] { changed.percentageMode, changed.percentage, changed.mode });
+            Assert.Equal(new double[] { 2, 30, 1 }, new[] { changed.percentageMode, changed.percentage, changed.mode });
 
             InSetForm(f => Click(f, "buttonSamePercentage_Click"),
                 Dialogs.On<SameStaffPercentageSet>(s => { Choose(s, "01 02", "20", 2, 3); Ok(s); }));
@@ -410,7 +416,7 @@ namespace charger.Tests
             Assert.Contains("自动备份时间不能小于6分钟", Dialogs.Messages);
             var set = new SystemSet();
             Assert.True(set.AddMoneyScore && set.CostScore && set.IsBackup && set.IsPrint);
-            Assert.Equal(new[] { 10, 20, 30, 2, 3 }, new[] { set.AddMoney, set.Cost, set.BackupTime, set.TimeExcursion, set.beforeBirthday });
+            Assert.Equal(new double[] { 10, 20, 30, 2, 3 }, new[] { set.AddMoney, set.Cost, set.BackupTime, set.TimeExcursion, set.beforeBirthday });
             Assert.Equal(new[] { "奇俊按摩", "D:\\bak\\", "admin" }, new[] { set.caption, set.BackupPath, set.LastUser });
         }
 
