@@ -1,14 +1,6 @@
 using System;
 using System.Collections.Generic;
-using charger.db;
-using charger.dbmgr;
-using charger.log;
-using charger.plugs;
-using charger.service;
 using charger.util;
-using edu.qj.log;
-using edu.qj.news;
-using Lephone.Data.Common;
 using Lephone.Data.Definition;
 using PlugsInInterface;
 

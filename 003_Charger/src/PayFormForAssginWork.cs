@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using charger.BLL;
 using PlugsInInterface;
-using FennotorIntegral;
 
 namespace charger
 {

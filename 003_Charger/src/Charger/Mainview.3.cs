@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using charger.BLL;
-using staffPercentInterface;
-using QjNet.Hotkeys;
 using MyListView;
 
 namespace charger

@@ -7,18 +7,13 @@ using System.Management;
 using charger.BLL;
 using charger.Model;
 
-using QjNetAPI;
 
 //数据通讯
 using System.Threading;
 using System.Net.Sockets;
 
 //读取配置
-using PrintConfig;
-using charger.DataLayer;
 using charger.util;
-using Lephone.Core;
-using Lephone.Core.Text;
 
 namespace charger
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Management;
 using System.Windows.Forms;
 using charger.BLL;
-using printConstruct;
 using System.IO;
 using PlugsInInterface;
 using charger.Properties;
