@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Lephone.Data;
 using Lephone.Data.Definition;
-using Lephone.Util.Text;
-using Lephone.Data.Common;
 
 namespace charger.DAL
 {

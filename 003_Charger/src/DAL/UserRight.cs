@@ -1,7 +1,5 @@
 using System.Reflection;
 using Lephone.Data.Definition;
-using Lephone.Util.Text;
-using Lephone.Data.Common;
 using Lephone.Data;
 
 namespace charger

@@ -3,7 +3,6 @@ using charger.Model;
 using charger.DAL;
 using System.Windows.Forms;
 using Lephone.Data;
-using Lephone.Data.Common;
 namespace charger.BLL
 {
     class StaffPercentageBLL

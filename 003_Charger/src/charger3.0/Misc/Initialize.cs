@@ -1,4 +1,3 @@
-using Lephone.Data.Model;
 using Lephone.Data;
 using System.Windows.Forms;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using Lephone.Data.Model;
 using Lephone.Data;
 
 namespace charger.DAL

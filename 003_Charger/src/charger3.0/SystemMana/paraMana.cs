@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using Lephone.Data.Model;
 using Lephone.Data;
-using Lephone.Util;
 namespace charger
 {
     public class ParamAdmin

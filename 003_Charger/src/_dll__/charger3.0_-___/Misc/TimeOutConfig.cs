@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using charger;
-using Lephone.Data.Model;
 using Lephone.Data;
-using Lephone.Util;
 
 namespace charger
 {
