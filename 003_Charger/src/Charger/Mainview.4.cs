@@ -9,6 +9,18 @@ namespace charger
     /// </summary>
     public partial class Mainview : Form
     {
+        /// <summary>
+        /// Mono 按替代字体自动缩放窗体时，构造函数中即会引发 SizeChanged (Windows 上宋体缩放比为 1，不会)；
+        /// 窗口句柄创建前不处理，以免在初始化数据库之前读取系统设置
+        /// </summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            if (IsHandleCreated)
+            {
+                base.OnSizeChanged(e);
+            }
+        }
+
         private void ScoreChargeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string cardNo = "";

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Lephone.Data;
 using Lephone.Data.Definition;
-using Lephone.Util.Text;
-using Lephone.Data.Common;
 namespace charger
 {
    public static class timeSaleConfig

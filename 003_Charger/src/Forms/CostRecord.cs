@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace charger
+{
+    // shell: issue 9 writes this class
+    public class CostRecord : Form
+    {
+        public CostRecord()
+        {
+            throw new NotImplementedException("issue 9");
+        }
+    }
+}

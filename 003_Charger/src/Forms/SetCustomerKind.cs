@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace charger
+{
+    // shell: issue 10 writes this class
+    public class SetCustomerKind : Form
+    {
+        public SetCustomerKind()
+        {
+            throw new NotImplementedException("issue 10");
+        }
+    }
+}
