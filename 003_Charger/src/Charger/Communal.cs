@@ -278,6 +278,7 @@ namespace charger
                         chartemp[i] = '-';
                         break;
                     case ':':
+                    case '/':
                         chartemp[i] = '-';
                         break;
                     default:
@@ -318,7 +319,7 @@ namespace charger
             SystemSet sys = new SystemSet();
             try
             {
-                File.Copy("ixrolor.mdb", sys.BackupPath + TimeToPath(DateTime.Now.ToString()), false);
+                File.Copy("classichair.mdb", sys.BackupPath + TimeToPath(DateTime.Now.ToString()), false);
             }
             catch (Exception ex)
             {

@@ -1,6 +1,7 @@
 // Stand-in for alarmClock.exe, the maker's separate reminder program (备忘) that charger starts from its working
-// folder at start-up and from 操作▸备忘, and kills on exit. The original is not available. This one keeps a
-// list of reminders (time + note) while it runs and shows each note when its time comes.
+// folder at start-up and from 操作▸备忘, and kills by name on exit. The original is not available. This window
+// (alarmClockWindow.exe) is started by the native alarmClock.exe (alarmClock.cpp) and keeps a list of reminders
+// (time + note) while it runs, showing each note when its time comes.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
