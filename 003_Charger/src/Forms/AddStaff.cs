@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using charger.BLL;
 
@@ -8,7 +7,7 @@ namespace charger
     /// <summary>
     /// 添加员工
     /// </summary>
-    public class AddStaff : Form
+    public class AddStaff : InputForm
     {
         protected TextBox textBoxStaffId;
         private TextBox textBoxStaffName;
@@ -20,8 +19,6 @@ namespace charger
         private TextBox textBoxBirthday;
         private TextBox textBoxBasePay;
         private TextBox textBoxDescription;
-        private Button buttonOk;
-        private Button buttonCancel;
         private Staff staff = new Staff();
 
         public AddStaff()
@@ -36,40 +33,18 @@ namespace charger
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            string[] texts = { "员工编号", "姓名", "员工类型", "性别", "身份证号", "电话", "家庭住址", "生日", "底薪", "备注/说明" };
-            for (int i = 0; i < texts.Length; i++)
-            {
-                this.Controls.Add(new Label { AutoSize = true, Text = texts[i], Location = new Point(40, 23 + i * 30) });
-            }
-            TextBox Box(int row) { var t = new TextBox { Location = new Point(120, 20 + row * 30), Size = new Size(150, 21) }; this.Controls.Add(t); return t; }
-            this.textBoxStaffId = Box(0);
-            this.textBoxStaffName = Box(1);
-            this.comboBoxStaffKind = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(120, 80), Size = new Size(150, 20) };
-            this.comboBoxSex = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(120, 110), Size = new Size(150, 20) };
-            this.comboBoxSex.Items.AddRange(new object[] { "男", "女" });
-            this.comboBoxSex.SelectedIndex = 0;
-            this.Controls.AddRange(new Control[] { this.comboBoxStaffKind, this.comboBoxSex });
-            this.textBoxIdentifier = Box(4);
-            this.textBoxPhone = Box(5);
-            this.textBoxAddress = Box(6);
-            this.textBoxBirthday = Box(7);
-            this.textBoxBasePay = Box(8);
+            this.textBoxStaffId = Row(0, "员工编号");
+            this.textBoxStaffName = Row(1, "姓名");
+            this.comboBoxStaffKind = Choice(2, "员工类型");
+            this.comboBoxSex = Choice(3, "性别", "男", "女");
+            this.textBoxIdentifier = Row(4, "身份证号");
+            this.textBoxPhone = Row(5, "电话");
+            this.textBoxAddress = Row(6, "家庭住址");
+            this.textBoxBirthday = Row(7, "生日");
+            this.textBoxBasePay = Row(8, "底薪");
             this.textBoxBasePay.Text = "0";
-            this.textBoxDescription = Box(9);
-            this.buttonOk = new Button { DialogResult = DialogResult.OK, Location = new Point(70, 325), Size = new Size(75, 23), Text = "确定" };
-            this.buttonOk.Click += new EventHandler(this.buttonOk_Click);
-            this.buttonCancel = new Button { DialogResult = DialogResult.Cancel, Location = new Point(170, 325), Size = new Size(75, 23), Text = "取消" };
-            this.Controls.AddRange(new Control[] { this.buttonOk, this.buttonCancel });
-            this.AcceptButton = this.buttonOk;
-            this.CancelButton = this.buttonCancel;
-            this.AutoScaleDimensions = new SizeF(6F, 12F);
-            this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(320, 370);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "添加员工";
+            this.textBoxDescription = Row(9, "备注/说明");
+            SetDialog("添加员工", 320, 320);
             this.ResumeLayout(false);
         }
 
@@ -92,36 +67,29 @@ namespace charger
         {
             staff.staffId = textBoxStaffId.Text;
             staff.staffName = textBoxStaffName.Text;
-            staff.staffKindId = comboBoxStaffKind.Text == "" ? 0 : long.Parse(comboBoxStaffKind.Text.Split(' ')[0]);
+            staff.staffKindId = long.Parse(comboBoxStaffKind.Text.Split(' ')[0]);
             staff.sex = comboBoxSex.SelectedIndex + 1;
             staff.identifier = textBoxIdentifier.Text;
             staff.phone = textBoxPhone.Text;
             staff.address = textBoxAddress.Text;
-            staff.staffBirthday = textBoxBirthday.Text == "" ? DateTime.Parse("1900-01-01") : DateTime.Parse(textBoxBirthday.Text);
-            staff.basePay = double.Parse(Communal.StringReplace(textBoxBasePay.Text));
+            staff.staffBirthday = DateTime.Parse(textBoxBirthday.Text == "" ? "1900-01-01" : textBoxBirthday.Text);
+            staff.basePay = Number(textBoxBasePay);
             staff.description = textBoxDescription.Text;
             return staff;
         }
 
-        private void buttonOk_Click(object sender, EventArgs e)
+        protected override bool CheckInput()
         {
             DateTime birthday;
-            double pay;
             if (textBoxStaffId.Text == "" || textBoxStaffName.Text == "" || comboBoxStaffKind.Text == "")
             {
-                MessageBox.Show("员工编号、姓名和员工类型不能为空");
-                DialogResult = DialogResult.None;
+                return Fail("员工编号、姓名和员工类型不能为空");
             }
-            else if (textBoxBirthday.Text != "" && !DateTime.TryParse(textBoxBirthday.Text, out birthday))
+            if (textBoxBirthday.Text != "" && !DateTime.TryParse(textBoxBirthday.Text, out birthday))
             {
-                MessageBox.Show("生日必须是有效的日期，例如 1980-01-01");
-                DialogResult = DialogResult.None;
+                return Fail("生日必须是有效的日期，例如 1980-01-01");
             }
-            else if (!double.TryParse(Communal.StringReplace(textBoxBasePay.Text), out pay))
-            {
-                MessageBox.Show("底薪必须是有效的数字");
-                DialogResult = DialogResult.None;
-            }
+            return IsNumber(textBoxBasePay) || Fail("底薪必须是有效的数字");
         }
     }
 }

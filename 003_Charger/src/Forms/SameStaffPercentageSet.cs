@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using charger.BLL;
 
 namespace charger
@@ -14,16 +13,20 @@ namespace charger
             this.Text = "相同提成设置";
         }
 
-        protected override void Save()
+        protected override bool CheckInput()
         {
+            if (!base.CheckInput())
+            {
+                return false;
+            }
             try
             {
                 new StaffPercentageBLL().AddRecordList(GetStaffPercentage());
+                return true;
             }
             catch (Exception m)
             {
-                MessageBox.Show("操作失败" + m.Message);
-                DialogResult = DialogResult.None;
+                return Fail("操作失败" + m.Message);
             }
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace charger
@@ -8,7 +7,7 @@ namespace charger
     /// <summary>
     /// 添加用户；SetUserInfo之后为修改资料（用户名、密码、权限不改）
     /// </summary>
-    public class UserAdd : Form
+    public class UserAdd : InputForm
     {
         public List<int> rights;
         private TextBox textBoxUserName;
@@ -21,8 +20,6 @@ namespace charger
         private TextBox textBoxOther;
         private TextBox textBoxCardNo;
         private Button buttonRight;
-        private Button buttonOk;
-        private Button buttonCancel;
 
         public UserAdd()
         {
@@ -32,42 +29,20 @@ namespace charger
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            string[] texts = { "用户名", "密码", "真实姓名", "性别", "身份证号", "电话号码", "底薪", "说明", "卡号" };
-            for (int i = 0; i < texts.Length; i++)
-            {
-                this.Controls.Add(new Label { AutoSize = true, Text = texts[i], Location = new Point(40, 23 + i * 30) });
-            }
-            TextBox Box(int row) { var t = new TextBox { Location = new Point(120, 20 + row * 30), Size = new Size(150, 21) }; this.Controls.Add(t); return t; }
-            this.textBoxUserName = Box(0);
-            this.textBoxPassWord = Box(1);
+            this.textBoxUserName = Row(0, "用户名");
+            this.textBoxPassWord = Row(1, "密码");
             this.textBoxPassWord.PasswordChar = '*';
-            this.textBoxRealName = Box(2);
-            this.comboBoxSex = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(120, 110), Size = new Size(150, 20) };
-            this.comboBoxSex.Items.AddRange(new object[] { "男", "女" });
-            this.comboBoxSex.SelectedIndex = 0;
-            this.Controls.Add(this.comboBoxSex);
-            this.textBoxIdentifier = Box(4);
-            this.textBoxPhone = Box(5);
-            this.textBoxBasePay = Box(6);
+            this.textBoxRealName = Row(2, "真实姓名");
+            this.comboBoxSex = Choice(3, "性别", "男", "女");
+            this.textBoxIdentifier = Row(4, "身份证号");
+            this.textBoxPhone = Row(5, "电话号码");
+            this.textBoxBasePay = Row(6, "底薪");
             this.textBoxBasePay.Text = "0";
-            this.textBoxOther = Box(7);
-            this.textBoxCardNo = Box(8);
-            this.buttonRight = new Button { Location = new Point(30, 300), Size = new Size(75, 23), Text = "设置权限" };
+            this.textBoxOther = Row(7, "说明");
+            this.textBoxCardNo = Row(8, "卡号");
+            this.buttonRight = Row(9, "权限", new Button { Text = "设置权限" });
             this.buttonRight.Click += new EventHandler(this.buttonRight_Click);
-            this.buttonOk = new Button { DialogResult = DialogResult.OK, Location = new Point(120, 300), Size = new Size(75, 23), Text = "确定" };
-            this.buttonOk.Click += new EventHandler(this.buttonOk_Click);
-            this.buttonCancel = new Button { DialogResult = DialogResult.Cancel, Location = new Point(210, 300), Size = new Size(75, 23), Text = "取消" };
-            this.Controls.AddRange(new Control[] { this.buttonRight, this.buttonOk, this.buttonCancel });
-            this.AcceptButton = this.buttonOk;
-            this.CancelButton = this.buttonCancel;
-            this.AutoScaleDimensions = new SizeF(6F, 12F);
-            this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(320, 345);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "添加用户";
+            SetDialog("添加用户", 330, 320);
             this.ResumeLayout(false);
         }
 
@@ -90,7 +65,7 @@ namespace charger
         public User getUser()
         {
             return new User(textBoxUserName.Text, textBoxPassWord.Text, textBoxOther.Text, comboBoxSex.SelectedIndex + 1, textBoxRealName.Text,
-                textBoxIdentifier.Text, textBoxPhone.Text, double.Parse(Communal.StringReplace(textBoxBasePay.Text)), textBoxCardNo.Text);
+                textBoxIdentifier.Text, textBoxPhone.Text, Number(textBoxBasePay), textBoxCardNo.Text);
         }
 
         private void buttonRight_Click(object sender, EventArgs e)
@@ -106,20 +81,13 @@ namespace charger
             }
         }
 
-        private void buttonOk_Click(object sender, EventArgs e)
+        protected override bool CheckInput()
         {
-            double pay;
             if (textBoxUserName.Text == "" || (textBoxPassWord.Enabled && textBoxPassWord.Text == ""))
             {
-                MessageBox.Show("用户名和密码不能为空");
-                DialogResult = DialogResult.None;
+                return Fail("用户名和密码不能为空");
             }
-            else if (!double.TryParse(Communal.StringReplace(textBoxBasePay.Text), out pay))
-            {
-                MessageBox.Show("底薪必须是有效的数字");
-                textBoxBasePay.Focus();
-                DialogResult = DialogResult.None;
-            }
+            return IsNumber(textBoxBasePay) || Fail("底薪必须是有效的数字");
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -8,7 +7,7 @@ namespace charger
     /// <summary>
     /// 用户权限：35项权限的复选框，编号1-35
     /// </summary>
-    public class UserLimit : Form
+    public class UserLimit : InputForm
     {
         private static readonly string[] rightNames = {
             "收费", "充值", "新建会员", "挂失", "赠品设置", "修改会员全部资料", "删除会员", "查看会员记录", "用户管理",
@@ -17,8 +16,6 @@ namespace charger
             "营业时间设置", "自动备份设置", "删除会员及记录", "手工输入卡号", "排钟设置", "会员类型设置", "软件标题设置",
             "修改消费记录", "数据清理", "查看上期营业", "高级设置" };
         private CheckBox[] checkBoxRights = new CheckBox[rightNames.Length];
-        private Button buttonOk;
-        private Button buttonCancel;
 
         public UserLimit()
         {
@@ -33,20 +30,7 @@ namespace charger
                 checkBoxRights[i] = new CheckBox { AutoSize = true, Text = rightNames[i], Location = new Point(20 + (i % 3) * 150, 15 + (i / 3) * 24) };
                 this.Controls.Add(checkBoxRights[i]);
             }
-            this.buttonOk = new Button { DialogResult = DialogResult.OK, Location = new Point(140, 310), Size = new Size(75, 23), Text = "确定" };
-            this.buttonCancel = new Button { DialogResult = DialogResult.Cancel, Location = new Point(250, 310), Size = new Size(75, 23), Text = "取消" };
-            this.Controls.Add(this.buttonOk);
-            this.Controls.Add(this.buttonCancel);
-            this.AcceptButton = this.buttonOk;
-            this.CancelButton = this.buttonCancel;
-            this.AutoScaleDimensions = new SizeF(6F, 12F);
-            this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(470, 345);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "用户权限";
+            SetDialog("用户权限", 310, 470);
             this.ResumeLayout(false);
         }
 
