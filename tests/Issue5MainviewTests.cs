@@ -232,6 +232,7 @@ namespace charger.Tests
             ListViewItem row = list.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "801");
 
             row.Selected = true;
+            Assert.Equal(1, list.SelectedItems.Count);
             Dialogs.Reply = DialogResult.Cancel;
             Dialogs.Run(() => TestApp.Call(mv, "ToolStripMenuItemRegLose_Click", null, EventArgs.Empty));
             Assert.Equal(1, new CustomerAdminBLL().FindCustomerByCardNo("801")[0].state);
@@ -260,7 +261,7 @@ namespace charger.Tests
             Dialogs.Run(() => TestApp.Call(mv, "RemindToolStripMenuItem_Click", null, EventArgs.Empty));
             Assert.Equal(new[] { "找不到相应模块，请确认系统的完整性!" }, Dialogs.Messages);
 
-            string bin = Path.GetDirectoryName(typeof(Mainview).Assembly.Location);
+            string bin = Path.GetDirectoryName(new Uri(typeof(Mainview).Assembly.CodeBase).LocalPath);
             foreach (string file in new[] { "alarmClock.exe", "alarmClockWindow.exe" })
             {
                 File.Copy(Path.Combine(bin, file), file);

@@ -18,12 +18,27 @@ namespace charger.Tests
         public static Mainview Start()
         {
             TestDb.Fresh();
+            foreach (FieldInfo f in typeof(ThisUserRight).GetFields())   // nobody logged in, as at a program start
+            {
+                f.SetValue(null, f.FieldType == typeof(bool) ? (object)false : null);
+            }
             Mainview mv = new Mainview();
             IntPtr handle = mv.Handle;
             Call(mv, "InitializeApp");
             Communal.isOk = false;                       // InitializeApp's backup thread ends after its first sleep
             Dialogs.Run(() => Call(mv, "UserLogin", "admin", "123456", ""));
+            CreateHandles(mv);
             return mv;
+        }
+
+        /// <summary>Creates the handles of all the controls, as showing the window would (Mono's ListView selects and sorts only then).</summary>
+        static void CreateHandles(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                IntPtr handle = child.Handle;
+                CreateHandles(child);
+            }
         }
 
         /// <summary>Invokes a (private) method; Call(x, "M", null) passes one null argument.</summary>
@@ -134,13 +149,14 @@ namespace charger.Tests
                     Messages.Add((string)text.GetValue(form));
                     Button[] buttons = (Button[])form.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                     buttons = buttons.Where(b => b != null).ToArray();
-                    (buttons.FirstOrDefault(b => b.DialogResult == Reply) ?? buttons[0]).PerformClick();
+                    // Mono's message box buttons carry their answer in their text, not in DialogResult
+                    (buttons.FirstOrDefault(b => b.Text.Replace("&", "") == Reply.ToString()) ?? buttons[0]).PerformClick();
                     continue;
                 }
                 Handler handler = handlers.FirstOrDefault(h => h.FormType.IsInstanceOfType(form));
                 if (handler != null)
                 {
-                    handler.Fill(form);
+                    form.BeginInvoke(handler.Fill, form);    // after this Tick: Mono ticks no timer inside a Tick
                 }
                 else
                 {
