@@ -133,6 +133,41 @@ namespace charger.Tests
             Assert.Equal("admin", ThisUserRight.UserName);
         }
 
+        /// <summary>Yes ends the process (Environment.Exit), so that answer is tried in a program of its own.</summary>
+        [Fact]
+        public void QuitWithYesRecordsTheLogoutAndEndsTheProgram()
+        {
+            string bin = Path.GetDirectoryName(new Uri(typeof(TestApp).Assembly.CodeBase).LocalPath);
+            string exe = Path.Combine(bin, "quit-" + Guid.NewGuid().ToString("N") + ".exe");
+            var options = new System.CodeDom.Compiler.CompilerParameters(new[] { "System.dll", "System.Windows.Forms.dll",
+                Path.Combine(bin, "charger.exe"), Path.Combine(bin, "charger.Tests.dll") }, exe) { GenerateExecutable = true };
+            var compiled = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(options,
+                @"class Quit { [System.STAThread] static void Main() {
+                    charger.Mainview mv = charger.Tests.TestApp.Start();
+                    System.Console.WriteLine(System.Environment.CurrentDirectory);
+                    System.IO.Directory.CreateDirectory(""backup"");
+                    charger.Tests.Dialogs.Run(() => charger.Tests.TestApp.Call(mv, ""exitApp""));
+                    System.Console.WriteLine(""still running""); } }");
+            Assert.Empty(compiled.Errors);
+            try
+            {
+                Process quit = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                string[] output = quit.StandardOutput.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                quit.WaitForExit();
+                Assert.Equal(0, quit.ExitCode);
+                string dir = output.Single().Trim();
+                Assert.Single(Directory.GetFiles(Path.Combine(dir, "backup")));
+                DbEntry.ConnectionString = "Data Source=" + Path.Combine(dir, "classichair.mdb");
+                OperRecord record = Records("退出登录").Single();
+                Assert.Equal("admin", record.userName);
+                Assert.Equal("成功退出,关闭程序", record.op);
+            }
+            finally
+            {
+                File.Delete(exe);
+            }
+        }
+
         [Fact]
         public void BackupGoesIntoBackupPathUnderADateNamedFile()
         {
