@@ -118,6 +118,7 @@ namespace charger.Tests
         public static void Run(Action action, params Handler[] handlers)
         {
             Messages = new List<string>();
+            failure = null;
             HashSet<Form> seen = new HashSet<Form>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate { Answer(seen, handlers); };
@@ -131,6 +132,25 @@ namespace charger.Tests
                 timer.Stop();
                 timer.Dispose();
                 Reply = DialogResult.OK;
+            }
+            if (failure != null)
+            {
+                failure.Throw();
+            }
+        }
+
+        static ExceptionDispatchInfo failure;
+
+        static void Fill(Handler handler, Form form)
+        {
+            try
+            {
+                handler.Fill(form);
+            }
+            catch (Exception ex)
+            {
+                failure = failure ?? ExceptionDispatchInfo.Capture(ex);   // thrown again when Run ends
+                form.DialogResult = DialogResult.Cancel;
             }
         }
 
@@ -156,7 +176,7 @@ namespace charger.Tests
                 Handler handler = handlers.FirstOrDefault(h => h.FormType.IsInstanceOfType(form));
                 if (handler != null)
                 {
-                    form.BeginInvoke(handler.Fill, form);    // after this Tick: Mono ticks no timer inside a Tick
+                    form.BeginInvoke((Action)(() => Fill(handler, form)));    // after this Tick: Mono ticks no timer inside a Tick
                 }
                 else
                 {
