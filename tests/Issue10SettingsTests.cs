@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using charger.BLL;
 using charger.DAL;
@@ -15,38 +14,15 @@ namespace charger.Tests
     /// </summary>
     public class Issue10SettingsTests
     {
-        readonly Mainview mv;
+        readonly Mainview mv = TestApp.Start();
         readonly UserAdminBLL users = new UserAdminBLL();
-        Exception failure;
 
-        public Issue10SettingsTests()
-        {
-            ThisUserRight.UserName = null;   // as at program start (a previous test's login is static)
-            mv = TestApp.Start();
-        }
-
-        /// <summary>Opens SetForm through Mainview.SystemSet(); act runs once it is shown (from its own message loop, so that
-        /// the dialogs act opens are answered too); then the window is closed unless act closed it.</summary>
+        /// <summary>Opens SetForm through Mainview.SystemSet(), runs act in it (the dialogs act opens are answered too),
+        /// then closes the window unless act closed it.</summary>
         void InSetForm(Action<SetForm> act, params Dialogs.Handler[] dialogs)
         {
-            var handlers = new List<Dialogs.Handler>(dialogs) { Dialogs.On<SetForm>(f => Later(f, () => act(f))) };
+            var handlers = new List<Dialogs.Handler>(dialogs) { Dialogs.On<SetForm>(f => { act(f); if (f.Visible) { f.Close(); } }) };
             Dialogs.Run(() => TestApp.Call(mv, "SystemSet"), handlers.ToArray());
-            if (failure != null)
-            {
-                ExceptionDispatchInfo.Capture(failure).Throw();
-            }
-        }
-
-        /// <summary>Runs a step on a shown modal form after its handler has returned, then closes the form if it is still open.</summary>
-        Form Later(Form form, Action step)
-        {
-            form.BeginInvoke(new Action(() =>
-            {
-                try { step(); }
-                catch (Exception e) { failure = failure ?? e; }
-                if (form.Visible) { form.Close(); }
-            }));
-            return form;
         }
 
         static T F<T>(object form, string name) { return TestApp.Field<T>(form, name); }
@@ -80,12 +56,12 @@ namespace charger.Tests
         public void AddedUserWithRightsCanLogIn()
         {
             InSetForm(f => Click(f, "buttonAddCharger_Click"),
-                Dialogs.On<UserAdd>(u => Later(u, () =>
+                Dialogs.On<UserAdd>(u =>
                 {
                     Fill(u, "textBoxUserName", "zhang", "textBoxPassWord", "pw", "textBoxRealName", "张三", "textBoxBasePay", "1500", "textBoxCardNo", "C1");
                     Click(u, "buttonRight_Click");
                     Ok(u);
-                })),
+                }),
                 Dialogs.On<UserLimit>(l => { F<CheckBox[]>(l, "checkBoxRights")[0].Checked = true; F<CheckBox[]>(l, "checkBoxRights")[20].Checked = true; Ok(l); }));
 
             Assert.Equal(new[] { 1, 21 }, users.GetRightByUserName("zhang").OrderBy(r => r).ToArray());
@@ -114,14 +90,14 @@ namespace charger.Tests
         {
             AddUser("zhang", 1);
             InSetForm(f => { Pick(f, "tabPageUser", "listViewcharger", "zhang"); Click(f, "ToolStripMenuItemModifyPassWord_Click"); },
-                Dialogs.On<ModifyPassWord>(p => Later(p, () =>
+                Dialogs.On<ModifyPassWord>(p =>
                 {
                     Fill(p, "textBoxNewPassWord", "new", "textBoxConfirm", "other");
                     Ok(p);
                     Assert.True(p.Visible);
                     Fill(p, "textBoxConfirm", "new");
                     Ok(p);
-                })));
+                }));
 
             Assert.Contains("两次输入的密码不一致", Dialogs.Messages);
             Assert.True(users.CheckuserPassWord("zhang", "new"));
@@ -451,7 +427,7 @@ namespace charger.Tests
         {
             AddStaffAndService();
             InSetForm(f => Click(f, "btnPaySetting_Click"),
-                Dialogs.On<FrmPaySetting>(p => Later(p, () =>
+                Dialogs.On<FrmPaySetting>(p =>
                 {
                     F<ComboBox>(p, "comboBoxServiceKind").SelectedIndex = 0;
                     foreach (string count in new[] { "10", "20", "20" })
@@ -461,7 +437,8 @@ namespace charger.Tests
                     }
                     F<ListView>(p, "listViewPay").Items[0].Selected = true;
                     Click(p, "buttonDelete_Click");
-                })));
+                    p.Close();
+                }));
 
             Assert.Contains("已有相同项目和钟数的设置", Dialogs.Messages);
             Model.TotalPresentagePay tier = Assert.Single(TotalPresentagePayDal.GetAll());
