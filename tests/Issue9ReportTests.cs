@@ -369,15 +369,17 @@ namespace charger.Tests
             var opened = new List<string>();
             Dialogs.Handler[] handlers =
             {
-                Later<FindForm>(f => { foreach (var b in new[] { "BtnCostRecordFind", "buttonAssignWorkRecord", "buttonExpenseRecord" }) Click(f, b); }),
+                Later<FindForm>(f => { foreach (var b in new[] { "BtnCostRecordFind", "buttonAssignWorkRecord", "buttonExpenseRecord", "buttonOperRecord" }) Click(f, b); }),
                 Dialogs.On<CostRecord>(f => { opened.Add(f.Text); Click(f, "buttonAll"); f.Close(); }),
                 Dialogs.On<AssignWorkRecordFindForm>(f => { opened.Add(f.Text); f.Close(); }),
                 Dialogs.On<FindExpenseRecord>(f => { opened.Add(f.Text); f.Close(); }),
             };
             Cost("A1", "收费", 11, Now);
+            DbEntry.Save(new OperRecord("admin", "x", "hub", Now));
             Dialogs.Run(() => TestApp.Call(mv, "toolStripButtonFind_Click", null, EventArgs.Empty), handlers);
             Assert.Equal(new[] { "会员消费记录", "上钟记录", "查询收支记录" }, opened);
             Assert.Single(Take<CostRecordShow>());
+            Assert.Contains(Take<OperationRecord>(), r => r[4] == "hub");
 
             Dialogs.Run(() => TestApp.Call(mv, "toolStripButtonFind_Click", null, EventArgs.Empty),
                 Dialogs.On<FindForm>(f => { Click(f, "btnProvisionalCostRecord"); f.Close(); }));
