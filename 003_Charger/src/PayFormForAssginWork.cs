@@ -286,7 +286,7 @@ namespace charger
                     {
                         #region 插件计算
                         PlugsInInterface.ServiceInfo sinfo = new PlugsInInterface.ServiceInfo();
-                        ServiceKind sk = ServiceKindBLL_.FindServiceKindById(list[i].serviceId);
+                        ServiceKind sk = ServiceKindBLL_.FindServiceKindById(list[a].serviceId);
                         sinfo.ServiceName = sk.serviceKindName;
                         double nowNumber = 0;
                         if (sk.chargeMode == 1)
@@ -316,9 +316,9 @@ namespace charger
                         sinfo.price = sk.price;
                         sinfo.serviceTime = sk.time;
                         sinfo.chargerMode = sk.chargeMode;
-                        sinfo.TimeFrom = list[i].StartTime;
-                        sinfo.TimeTo = list[i].EndTime;
-                        sinfo.Time = (list[i].EndTime - list[i].StartTime).TotalMinutes;
+                        sinfo.TimeFrom = list[a].StartTime;
+                        sinfo.TimeTo = list[a].EndTime;
+                        sinfo.Time = (list[a].EndTime - list[a].StartTime).TotalMinutes;
                         sinfo.number = nowNumber;
                         sinfo.money = 0;
 

@@ -43,7 +43,7 @@ namespace charger
             DateTime curr = DateTime.Now;
             foreach (timeSaleConfigDataType config in timeConfigList)
             {
-                if (s.ServiceName == config.serviceName && s.TimeFrom >= config.start && s.TimeTo <= config.end)
+                if (s.ServiceName == config.serviceName && s.TimeFrom.TimeOfDay >= config.start.TimeOfDay && s.TimeTo.TimeOfDay <= config.end.TimeOfDay)
                 {
                     s.money -= s.number * config.sales;
                 }
