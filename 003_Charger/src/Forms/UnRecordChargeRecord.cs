@@ -48,14 +48,11 @@ namespace charger
                 MessageBox.Show("请选中已填写的记录");
                 return;
             }
-            if (MessageBox.Show("删除选中的记录?", "删除记录", MessageBoxButtons.OKCancel) == DialogResult.OK)
+            foreach (ListViewItem item in this.listViewRecord.SelectedItems)
             {
-                foreach (ListViewItem item in this.listViewRecord.SelectedItems)
-                {
-                    this.UnRecordCharge_.DeleteRecordById((long)item.Tag);
-                }
-                this.FillList();
+                this.UnRecordCharge_.DeleteRecordById((long)item.Tag);
             }
+            this.FillList();
         }
 
         protected override void Dispose(bool disposing)
