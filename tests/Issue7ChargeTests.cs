@@ -102,13 +102,11 @@ namespace charger.Tests
         {
             Mainview mv = Shop();
             new UserAdminBLL().AddNewUser(new User { userName = "cashier", passWord = "1", other = "", realName = "", identifier = "", phone = "" }, new List<int> { 1 });
-            int tries = 0;
             Dialogs.Handler auth = Dialogs.On<TempAuthForm>(f =>
             {
-                if (tries++ > 0) { C<Button>(f, "buttonCancel").PerformClick(); return; }
                 C<TextBox>(f, "textBoxUserName").Text = "cashier";
                 C<TextBox>(f, "textBoxPassWord").Text = "1";
-                Click(f, "buttonOK");
+                f.BeginInvoke((Action)(() => { C<Button>(f, "buttonOK").PerformClick(); C<Button>(f, "buttonCancel").PerformClick(); }));
             });
             CardCharge(mv, Lines<MemberCharge>("1001", "80"), auth);
             Assert.Contains(Dialogs.Messages, m => m.Contains("没有修改消费记录的权限"));

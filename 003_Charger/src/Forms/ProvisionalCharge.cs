@@ -39,7 +39,7 @@ namespace charger
         private List<ServiceKind> services;
         private List<Staff> staffs;
         private PlugsAdmin plugsAdmin;
-        protected ServiceKindBLL ServiceKindBLL_;
+        private ServiceKindBLL ServiceKindBLL_;
         protected List<Expenditure> expenditureList;
 
         public ProvisionalCharge()
