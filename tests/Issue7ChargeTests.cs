@@ -160,7 +160,7 @@ namespace charger.Tests
             Assert.Empty(DbEntry.From<UnRecordCharge>().Where(WhereCondition.EmptyCondition).Select());
         }
 
-        /// <summary>Rotation on; 张三 started a 足疗 an hour ago (serial 1); the service list shows it ticked.</summary>
+        /// <summary>Rotation on; 张三 started a 足疗 50 minutes ago (serial 1); the service list shows it ticked.</summary>
         private static Mainview Working()
         {
             Mainview mv = Shop();
@@ -171,7 +171,7 @@ namespace charger.Tests
             work.addStaffToList(new StaffBLL().GetAllStaff());
             work.assignWork(new List<Staffwork> { new Staffwork("01", "张三", service.Id, 1, 3, true) }, 1);
             ServiceState state = work.GetAllServiceState()[0];
-            state.StartTime = DateTime.Now.AddMinutes(-60);
+            state.StartTime = DateTime.Now.AddMinutes(-50);
             DbEntry.Save(state);
             TestApp.Call(mv, "refreshAssginStateListview");
             TestApp.Field<ListView>(mv, "listViewService").Items[0].Checked = true;
@@ -337,10 +337,11 @@ namespace charger.Tests
             DateTime start = DateTime.Now.AddSeconds(-1);
             CardCharge(mv, Lines<MemberCharge>("1001", new string[] { null }));
             Assert.DoesNotContain(Dialogs.Messages, m => m.Contains("打印失败"));
+            Func<bool> printed = () => Directory.Exists(pdfs) && Directory.GetFiles(pdfs, "*.pdf").Any(p => File.GetLastWriteTime(p) >= start && new FileInfo(p).Length > 0);
             DateTime until = DateTime.Now.AddSeconds(30);
-            while (DateTime.Now < until && !(Directory.Exists(pdfs) && Directory.GetFiles(pdfs, "*.pdf").Any(p => File.GetLastWriteTime(p) >= start)))
+            while (DateTime.Now < until && !printed())
                 System.Threading.Thread.Sleep(200);
-            Assert.Contains(Directory.GetFiles(pdfs, "*.pdf"), p => File.GetLastWriteTime(p) >= start && new FileInfo(p).Length > 0);
+            Assert.True(printed(), "no new PDF in " + pdfs);
         }
     }
 }
