@@ -216,7 +216,7 @@ namespace charger
         /// </summary>
         public static void Find()
         {
-            CustomerSelect cindex = new CustomerSelect();
+            ConditionSelect cindex = new ConditionSelect();
             cindex.ShowDialog();
         }
 
