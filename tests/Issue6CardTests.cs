@@ -21,15 +21,31 @@ namespace charger.Tests
             return f => { Set(f, "textBoxCardNo", cardNo); Set(f, "textBoxName", name); Set(f, "textBoxPayMoney", pay); Set(f, "textBoxPhone", phone); };
         }
 
-        /// <summary>办卡 through Mainview.NewCustomer: each fill answers one showing of the dialog with OK, the next showing is cancelled.</summary>
-        static void NewCards(Mainview mv, params Action<NewCustomer>[] fills)
+        /// <summary>
+        /// 办卡 through Mainview.NewCustomer, which shows the one dialog again after each refusal: each fill answers
+        /// one showing with OK, a showing after the fills is cancelled.
+        /// </summary>
+        static void NewCard(Mainview mv, params Action<NewCustomer>[] fills)
         {
             int i = 0;
-            Dialogs.Run(() => TestApp.Call(mv, "NewCustomer"), Dialogs.On<NewCustomer>(f =>
+            Action<NewCustomer> answer = f =>
             {
                 if (i < fills.Length) { fills[i++](f); Click(f, "buttonOK"); }
                 else Click(f, "buttonCancel");
+            };
+            Dialogs.Run(() => TestApp.Call(mv, "NewCustomer"), Dialogs.On<NewCustomer>(f =>
+            {
+                f.VisibleChanged += delegate { if (f.Visible) f.BeginInvoke(new Action(() => answer(f))); };
+                answer(f);
             }));
+        }
+
+        static void NewCards(Mainview mv, params Action<NewCustomer>[] cards)
+        {
+            foreach (Action<NewCustomer> card in cards)
+            {
+                NewCard(mv, card);
+            }
         }
 
         static Customer Find(string cardNo) { return new CustomerAdminBLL().FindCustomerByCardNo(cardNo).SingleOrDefault(); }
@@ -95,7 +111,7 @@ namespace charger.Tests
             Mainview mv = TestApp.Start();
             NewCards(mv, Card("1001", "张三", "100"));
 
-            NewCards(mv, Card("", "李四", "100"), Card("1002", "李四", "-5"), Card("1001", "李四", "50"));
+            NewCard(mv, Card("", "李四", "100"), Card("1002", "李四", "-5"), Card("1001", "李四", "50"));
 
             Assert.Contains("卡号不能为空", Dialogs.Messages);
             Assert.Contains("金额不能为负数", Dialogs.Messages);
@@ -225,24 +241,10 @@ namespace charger.Tests
                     f.Close();
                 }),
                 Dialogs.On<Modify>(f => { Set(f, "textBoxName", "李四"); Click(f, "buttonOK"); }),
-                Dialogs.On<TempAuthForm>(TempAuthAsAdmin));
+                Dialogs.On<TempAuthForm>(f => { Set(f, "textBoxUserName", "admin"); Set(f, "textBoxPassWord", "123456"); Click(f, "buttonOK"); }));
 
             Assert.Equal("李四", Find("1001").customerName);
             Assert.Contains("用户名由 张三 修改为 李四", Assert.Single(Opers("修改资料")).op);
-        }
-
-        static void TempAuthAsAdmin(TempAuthForm f)
-        {
-            foreach (TextBox t in Controls(f).OfType<TextBox>().Where(t => !t.ReadOnly))
-            {
-                t.Text = t.PasswordChar != '\0' || t.UseSystemPasswordChar ? "123456" : "admin";
-            }
-            ((Button)f.AcceptButton).PerformClick();
-        }
-
-        static IEnumerable<Control> Controls(Control c)
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x)));
         }
 
         [Fact]
