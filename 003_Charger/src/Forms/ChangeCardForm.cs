@@ -33,19 +33,10 @@ namespace charger
             textBoxName = NewCustomer.AddField(this, new TextBox { ReadOnly = true }, "姓　　名", 30, 61);
             textBoxMoney = NewCustomer.AddField(this, new TextBox { ReadOnly = true }, "余　　额", 30, 97);
             textBoxNewCardNo = NewCustomer.AddField(this, new TextBox(), "新 卡 号", 30, 133);
-            buttonOK = new Button { Text = "确认", Location = new Point(58, 190), Size = new Size(96, 36), DialogResult = DialogResult.OK };
+            buttonOK = new Button { Text = "确认", DialogResult = DialogResult.OK };
             buttonOK.Click += new EventHandler(buttonOK_Click);
-            buttonCancel = new Button { Text = "取消", Location = new Point(191, 190), Size = new Size(96, 36), DialogResult = DialogResult.Cancel };
-            this.Controls.Add(buttonOK);
-            this.Controls.Add(buttonCancel);
-            this.CancelButton = buttonCancel;
-            this.ClientSize = new Size(340, 245);
-            this.Font = new Font("SimSun", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "换卡";
+            buttonCancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
+            NewCustomer.SetDialog(this, "换卡", 340, 245, buttonOK, buttonCancel);
             this.ResumeLayout(false);
         }
 

@@ -24,21 +24,12 @@ namespace charger
         {
             this.SuspendLayout();
             textBoxInfo = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Location = new Point(12, 12), Size = new Size(400, 330) };
-            buttonUnLoss = new Button { Text = "解除挂失", Location = new Point(90, 355), Size = new Size(110, 36), Enabled = false };
+            buttonUnLoss = new Button { Text = "解除挂失", Enabled = false };
             buttonUnLoss.Click += new EventHandler(buttonUnLoss_Click);
             buttonUnLoss.Visible = ThisUserRight.canRegisterLoss;
-            buttonClose = new Button { Text = "返回", Location = new Point(230, 355), Size = new Size(110, 36), DialogResult = DialogResult.Cancel };
+            buttonClose = new Button { Text = "返回", DialogResult = DialogResult.Cancel };
             this.Controls.Add(textBoxInfo);
-            this.Controls.Add(buttonUnLoss);
-            this.Controls.Add(buttonClose);
-            this.CancelButton = buttonClose;
-            this.ClientSize = new Size(424, 405);
-            this.Font = new Font("SimSun", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "客户详细资料";
+            NewCustomer.SetDialog(this, "客户详细资料", 424, 405, buttonUnLoss, buttonClose);
             this.ResumeLayout(false);
         }
 

@@ -66,20 +66,11 @@ namespace charger
             checkBoxUsePassWord = NewCustomer.AddField(this, new CheckBox { Text = "使用密码" }, "", 300, 164);
             textBoxPassWord = NewCustomer.AddField(this, new TextBox { PasswordChar = '*' }, "密　　码", 300, 200);
             dateTimePickerBirthday = NewCustomer.AddField(this, new DateTimePicker { ShowCheckBox = true, Format = DateTimePickerFormat.Short }, "生　　日", 300, 236);
-            buttonOK = new Button { Text = "确认", Location = new Point(160, 360), Size = new Size(96, 36), DialogResult = DialogResult.OK };
+            buttonOK = new Button { Text = "确认", DialogResult = DialogResult.OK };
             buttonOK.Click += new EventHandler(buttonOK_Click);
-            buttonCancel = new Button { Text = "取消", Location = new Point(320, 360), Size = new Size(96, 36), DialogResult = DialogResult.Cancel };
-            this.Controls.Add(buttonOK);
-            this.Controls.Add(buttonCancel);
+            buttonCancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
             this.AcceptButton = buttonOK;
-            this.CancelButton = buttonCancel;
-            this.ClientSize = new Size(580, 415);
-            this.Font = new Font("SimSun", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "修改客户资料";
+            NewCustomer.SetDialog(this, "修改客户资料", 580, 415, buttonOK, buttonCancel);
             this.ResumeLayout(false);
         }
 

@@ -61,6 +61,26 @@ namespace charger
             return control;
         }
 
+        /// <summary>
+        /// 对话框的外观：底部居中的两个按钮，宋体12号字，固定边框，屏幕居中
+        /// </summary>
+        internal static void SetDialog(Form form, string text, int width, int height, Button ok, Button cancel)
+        {
+            ok.Size = cancel.Size = new Size(110, 36);
+            ok.Location = new Point(width / 2 - 130, height - 52);
+            cancel.Location = new Point(width / 2 + 20, height - 52);
+            form.Controls.Add(ok);
+            form.Controls.Add(cancel);
+            form.CancelButton = cancel;
+            form.ClientSize = new Size(width, height);
+            form.Font = new Font("SimSun", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.MaximizeBox = false;
+            form.ShowInTaskbar = false;
+            form.StartPosition = FormStartPosition.CenterScreen;
+            form.Text = text;
+        }
+
         private void InitializeComponent()
         {
             this.SuspendLayout();
@@ -80,20 +100,11 @@ namespace charger
             checkBoxUsePassWord = AddField(this, new CheckBox { Text = "使用密码" }, "", 300, 164);
             textBoxPassWord = AddField(this, new TextBox { PasswordChar = '*' }, "密　　码", 300, 200);
             checkBoxOldCard = AddField(this, new CheckBox { Text = "旧卡转换" }, "", 300, 236);
-            buttonOK = new Button { Text = "确认", Location = new Point(160, 290), Size = new Size(96, 36), DialogResult = DialogResult.OK };
+            buttonOK = new Button { Text = "确认", DialogResult = DialogResult.OK };
             buttonOK.Click += new EventHandler(buttonOK_Click);
-            buttonCancel = new Button { Text = "取消", Location = new Point(320, 290), Size = new Size(96, 36), DialogResult = DialogResult.Cancel };
-            this.Controls.Add(buttonOK);
-            this.Controls.Add(buttonCancel);
+            buttonCancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
             this.AcceptButton = buttonOK;
-            this.CancelButton = buttonCancel;
-            this.ClientSize = new Size(580, 345);
-            this.Font = new Font("SimSun", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "办卡";
+            SetDialog(this, "办卡", 580, 345, buttonOK, buttonCancel);
             this.ResumeLayout(false);
         }
 

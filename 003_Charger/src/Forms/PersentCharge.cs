@@ -35,20 +35,11 @@ namespace charger
             listViewPresent = new ListView { View = View.Details, FullRowSelect = true, MultiSelect = false, HideSelection = false, Location = new Point(30, 130), Size = new Size(280, 150) };
             listViewPresent.Columns.Add("积分", 80);
             listViewPresent.Columns.Add("赠品", 190);
-            buttonOK = new Button { Text = "兑换", Location = new Point(58, 295), Size = new Size(96, 36), DialogResult = DialogResult.OK };
+            buttonOK = new Button { Text = "兑换", DialogResult = DialogResult.OK };
             buttonOK.Click += new EventHandler(buttonOK_Click);
-            buttonCancel = new Button { Text = "取消", Location = new Point(191, 295), Size = new Size(96, 36), DialogResult = DialogResult.Cancel };
+            buttonCancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
             this.Controls.Add(listViewPresent);
-            this.Controls.Add(buttonOK);
-            this.Controls.Add(buttonCancel);
-            this.CancelButton = buttonCancel;
-            this.ClientSize = new Size(340, 345);
-            this.Font = new Font("SimSun", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "兑换积分";
+            NewCustomer.SetDialog(this, "兑换积分", 340, 345, buttonOK, buttonCancel);
             this.ResumeLayout(false);
         }
 
