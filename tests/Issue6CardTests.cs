@@ -106,6 +106,19 @@ namespace charger.Tests
         }
 
         [Fact]
+        public void OldCardConversionKeepsTheAmountWithoutBonus()
+        {
+            Mainview mv = TestApp.Start();
+            BonusRule();
+            Settings(s => s.IsUseOldCard = true);
+
+            NewCard(mv, f => { Card("1001", "张三", "250")(f); TestApp.Field<CheckBox>(f, "checkBoxOldCard").Checked = true; });
+
+            Assert.Equal(250, Find("1001").money);
+            Assert.Equal("旧卡转换", Assert.Single(Costs("1001")).operationKind);
+        }
+
+        [Fact]
         public void NewCardRefusesAnEmptyNumberANegativeAmountAndATakenNumber()
         {
             Mainview mv = TestApp.Start();
