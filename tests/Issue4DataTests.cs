@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using charger.BLL;
 using Xunit;
 
@@ -82,16 +81,14 @@ namespace charger.Tests
         [Fact]
         public void SettingsAreSavedAndReadBackFromTheParamRows()
         {
-            TestDb.Fresh();
+            TestApp.Start();
             var admin = new ParamAdmin();
-            foreach (string name in (string[])typeof(SystemSet).GetField("names", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
-            {
-                admin.AddParam(new Param(name, name == "lastLoginTime" ? "1900-01-01" : "0"));
-            }
             Assert.ThrowsAny<Exception>(() => admin.AddParam(new Param("IsUseOldCard", "0")));
 
             var set = new SystemSet();
             Assert.False(set.CostScore);
+            Assert.Equal("示例盲人按摩管理系统", set.caption);
+            Assert.Equal("admin", set.LastUser);
             set.CostScore = true;
             set.Cost = 2.5;
             set.LastUser = "张三";
