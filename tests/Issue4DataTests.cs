@@ -135,5 +135,38 @@ namespace charger.Tests
             Assert.Equal(StaffStateEnum.rest, queue[0].state);
             Assert.Equal(DateTime.Parse("1900-01-01"), queue[0].TimeStart);
         }
+        [Fact]
+        public void DuplicateStaffIdGiftScoreAndTopUpRuleAreRefused()
+        {
+            TestDb.Fresh();
+            new StaffBLL().AddStaff(new Staff { staffId = "01", staffName = "甲" });
+            Assert.ThrowsAny<Exception>(() => new StaffBLL().AddStaff(new Staff { staffId = "01", staffName = "乙" }));
+            new PresentBLL().AddPresent(new PresentInfo { score = 100, present = "毛巾" });
+            Assert.ThrowsAny<Exception>(() => new PresentBLL().AddPresent(new PresentInfo { score = 100, present = "茶杯" }));
+            new PresentMoneyBLL().addrecord(new PresentMoney(1000, 100, 0, 1));
+            new PresentMoneyBLL().addrecord(new PresentMoney(1000, 50, 0, 2));
+            Assert.ThrowsAny<Exception>(() => new PresentMoneyBLL().addrecord(new PresentMoney(1000, 200, 0, 1)));
+
+            Assert.Equal("甲", Assert.Single(new StaffBLL().GetAllStaff()).staffName);
+            Assert.Equal("毛巾", Assert.Single(new PresentBLL().GetAllPresent()).present);
+            Assert.Equal(new[] { 100.0, 50.0 }, new PresentMoneyBLL().GetAllRecord().ConvertAll(r => r.presentMoney));
+        }
+
+        [Fact]
+        public void LookupsOfNothingGiveNullOrAnEmptyListAndTimeRangesIncludeBothEnds()
+        {
+            TestDb.Fresh();
+            Assert.Null(new ServiceKindBLL().FindServiceKindById(0));
+            Assert.Null(new CustomerKindBLL().FindCustomerKindByKindId(5));
+            Assert.Empty(new CustomerAdminBLL().FindCustomerByName("无此人"));
+
+            DateTime from = new DateTime(2026, 1, 1, 8, 0, 0), to = new DateTime(2026, 1, 31, 22, 0, 0);
+            var costs = new CostRecordBLL();
+            foreach (DateTime t in new[] { from.AddSeconds(-1), from, to, to.AddSeconds(1) })
+            {
+                charger.DAL.DalFactory.CreateCostRecord().AddCostRecord(new CostInfo("", "x", "", 100, "充值", "", 10, 10, t, 0));
+            }
+            Assert.Equal(new[] { from, to }, costs.GetCostRecordInTime(from, to).ConvertAll(c => c.time));
+        }
     }
 }
