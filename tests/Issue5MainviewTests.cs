@@ -133,6 +133,41 @@ namespace charger.Tests
             Assert.Equal("admin", ThisUserRight.UserName);
         }
 
+        /// <summary>Yes ends the process (Environment.Exit), so that answer is tried in a program of its own.</summary>
+        [Fact]
+        public void QuitWithYesRecordsTheLogoutAndEndsTheProgram()
+        {
+            string bin = Path.GetDirectoryName(new Uri(typeof(TestApp).Assembly.CodeBase).LocalPath);
+            string exe = Path.Combine(bin, "quit-" + Guid.NewGuid().ToString("N") + ".exe");
+            var options = new System.CodeDom.Compiler.CompilerParameters(new[] { "System.dll", "System.Windows.Forms.dll",
+                Path.Combine(bin, "charger.exe"), Path.Combine(bin, "charger.Tests.dll") }, exe) { GenerateExecutable = true };
+            var compiled = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(options,
+                @"class Quit { [System.STAThread] static void Main() {
+                    charger.Mainview mv = charger.Tests.TestApp.Start();
+                    System.Console.WriteLine(System.Environment.CurrentDirectory);
+                    System.IO.Directory.CreateDirectory(""backup"");
+                    charger.Tests.Dialogs.Run(() => charger.Tests.TestApp.Call(mv, ""exitApp""));
+                    System.Console.WriteLine(""still running""); } }");
+            Assert.Empty(compiled.Errors);
+            try
+            {
+                Process quit = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false, RedirectStandardOutput = true });
+                string[] output = quit.StandardOutput.ReadToEnd().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
+                quit.WaitForExit();
+                Assert.Equal(0, quit.ExitCode);
+                string dir = output.Single().Trim();
+                Assert.Single(Directory.GetFiles(Path.Combine(dir, "backup")));
+                DbEntry.ConnectionString = "Data Source=" + Path.Combine(dir, "classichair.mdb");
+                OperRecord record = Records("退出登录").Single();
+                Assert.Equal("admin", record.userName);
+                Assert.Equal("成功退出,关闭程序", record.op);
+            }
+            finally
+            {
+                File.Delete(exe);
+            }
+        }
+
         [Fact]
         public void BackupGoesIntoBackupPathUnderADateNamedFile()
         {
@@ -232,6 +267,7 @@ namespace charger.Tests
             ListViewItem row = list.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "801");
 
             row.Selected = true;
+            Assert.Equal(1, list.SelectedItems.Count);
             Dialogs.Reply = DialogResult.Cancel;
             Dialogs.Run(() => TestApp.Call(mv, "ToolStripMenuItemRegLose_Click", null, EventArgs.Empty));
             Assert.Equal(1, new CustomerAdminBLL().FindCustomerByCardNo("801")[0].state);
@@ -260,7 +296,7 @@ namespace charger.Tests
             Dialogs.Run(() => TestApp.Call(mv, "RemindToolStripMenuItem_Click", null, EventArgs.Empty));
             Assert.Equal(new[] { "找不到相应模块，请确认系统的完整性!" }, Dialogs.Messages);
 
-            string bin = Path.GetDirectoryName(typeof(Mainview).Assembly.Location);
+            string bin = Path.GetDirectoryName(new Uri(typeof(Mainview).Assembly.CodeBase).LocalPath);
             foreach (string file in new[] { "alarmClock.exe", "alarmClockWindow.exe" })
             {
                 File.Copy(Path.Combine(bin, file), file);
