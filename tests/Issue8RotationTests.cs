@@ -215,6 +215,7 @@ namespace charger.Tests
             f.Dispose(); // 程序在开钟时中断
             // Mainview_Load 在 Login 之后的恢复步骤（Charger/Mainview.2.cs）
             string tmp = WorkPath.path + "\\temp.tmp";
+            Assert.Equal(new[] { "S1", "S3" }, File.ReadAllLines(tmp));
             foreach (string id in File.ReadAllLines(tmp).TakeWhile(l => l.Length > 0))
             {
                 saw.CancelWork(id);
@@ -399,9 +400,12 @@ namespace charger.Tests
         {
             Start();
             new UserAdminBLL().AddNewUser(new User("li", "888", "", 1, "李收银", "", "", 0, ""), new System.Collections.Generic.List<int> { 1 });
+            SystemSet set = new SystemSet();
+            set.LastLeaveMoney = 200;
+            set.saveSystemset();
             Click("toolStripButtonExitLogin_Click", On<ConnectWork>(c =>
             {
-                TestApp.Field<TextBox>(c, "textBoxRealMoney").Text = "0";
+                TestApp.Field<TextBox>(c, "textBoxRealMoney").Text = "150";
                 TestApp.Field<TextBox>(c, "textBoxUserName").Text = "li";
                 TestApp.Field<TextBox>(c, "textBoxPassWord").Text = "bad";
                 TestApp.Field<Button>(c, "buttonOK").PerformClick();
@@ -412,8 +416,12 @@ namespace charger.Tests
             ConnectWorkRecord r = new ConnectWorkRecordBLL().GetAllRecord().Single();
             Assert.Equal("admin", r.offDutyUser);
             Assert.Equal("li", r.onDutyUser);
+            Assert.Equal(200, r.shouldMoney);
+            Assert.Equal(150, r.realMoney);
+            Assert.Equal(-50, r.difference);
             Assert.Equal("li", ThisUserRight.UserName);
             Assert.Equal("li", new SystemSet().LastUser);
+            Assert.Equal(150, new SystemSet().LastLeaveMoney);
         }
 
         [Fact]
