@@ -32,7 +32,7 @@ namespace charger.Tests
                 new StaffBLL().AddStaff(new Staff { staffId = id, staffName = s.Split(' ')[1] });
                 foreach (ServiceKind k in kinds.GetAllServiceKind().Where(k => id != "S1" || k.serviceKindName == "足疗"))
                 {
-                    Lephone.Data.DbEntry.Save(new StaffPercentage { staffId = id, serviceKindId = k.Id, mode = 2, percentageMode = 1, percentage = 10 });
+                    new StaffPercentageBLL().AddRecord(new StaffPercentage { staffId = id, serviceKindId = k.Id, mode = 2, percentageMode = 1, percentage = 10 });
                 }
             }
             saw = new StaffAssignWork();
