@@ -10,7 +10,7 @@ namespace charger.Tests
     /// <summary>
     /// 排钟、开钟、服务表和员工表的右键菜单、交班和提取营业款，经由 Mainview 的处理函数（Load 之后）
     /// </summary>
-    public class Issue8RotationTests : IDisposable
+    public class Issue8RotationTests
     {
         Mainview mv;
         StaffAssignWork saw;
@@ -18,7 +18,6 @@ namespace charger.Tests
         // 员工 S1 S2 S3 依次排钟；足疗（按次，60 分钟）三人都能做，推拿（按小时）只有 S2 S3 能做
         void Start(bool queue = true)
         {
-            ThisUserRight.UserName = null; // 新的数据库还没有参数：Mainview 的构造不能以为已有人登录
             mv = TestApp.Start();
             SystemSet set = new SystemSet();
             set.IsUseAssginWork = true;
@@ -44,52 +43,21 @@ namespace charger.Tests
             TestApp.Call(mv, "refreshAssginStateListview");
         }
 
-        public void Dispose()
-        {
-            ThisUserRight.UserName = null;
-            mv.Dispose();
-        }
-
         // 队列：按顺序 "员工:状态"（1 工作中，2 空闲，3 休假）
         string Queue()
         {
             return string.Join(",", saw.getallStaffState().Select(s => s.StaffId + ":" + s.state));
         }
 
-        Exception failed;
-
-        // 对话框在计时器之外填写，它再弹出的消息框才有人回答；填写出错就关掉对话框，Click 之后再抛出
-        Dialogs.Handler On<T>(Action<T> fill) where T : Form
-        {
-            return Dialogs.On<T>(f => f.BeginInvoke((Action)delegate
-            {
-                try
-                {
-                    fill(f);
-                }
-                catch (Exception ex)
-                {
-                    failed = ex;
-                    f.Close();
-                }
-            }));
-        }
-
         void Click(string handler, params Dialogs.Handler[] dialogs)
         {
-            failed = null;
             Dialogs.Run(() => TestApp.Call(mv, handler, null, EventArgs.Empty), dialogs);
-            if (failed != null)
-            {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failed).Throw();
-            }
         }
 
         // 只选中（或勾选）给出的行：服务表按编号（ServiceState.Id），员工表按员工编号
         void Pick(string list, bool check, params string[] keys)
         {
             ListView lv = TestApp.Field<ListView>(mv, list);
-            IntPtr handle = lv.Handle; // 主窗口未显示：选中要有窗口句柄
             foreach (ListViewItem i in lv.Items)
             {
                 bool on = keys.Contains(list == "listViewService" ? i.SubItems[1].Text : i.Text);
@@ -100,7 +68,7 @@ namespace charger.Tests
         // 开钟：每行 "项目 方式 [员工|-] [小时/次]"，然后确认或取消
         void TurnWork(bool ok, params string[] lines)
         {
-            Click("BtnTrunWork_Click", On<StaffAssignWorkForm>(f =>
+            Click("BtnTrunWork_Click", Dialogs.On<StaffAssignWorkForm>(f =>
             {
                 foreach (string line in lines)
                 {
@@ -246,7 +214,7 @@ namespace charger.Tests
             TurnWork(true, "足疗 轮钟 - 1", "推拿 轮钟 - 1");
             DateTime end1 = Line("S1").EndTime, end2 = Line("S2").EndTime;
             Pick("listViewService", false, Line("S1").Id.ToString());
-            Click("TheSerialAddNumberToolStripMenuItem_Click", On<GetNumberForm>(g =>
+            Click("TheSerialAddNumberToolStripMenuItem_Click", Dialogs.On<GetNumberForm>(g =>
             {
                 TestApp.Field<TextBox>(g, "textBoxNumber").Text = "2";
                 TestApp.Field<Button>(g, "buttonOK").PerformClick();
@@ -254,7 +222,7 @@ namespace charger.Tests
             Assert.Equal(120, (Line("S1").EndTime - end1).TotalMinutes, 0);
             Assert.Equal(2, (Line("S2").EndTime - end2).TotalHours, 0);
             Pick("listViewService", false, Line("S2").Id.ToString());
-            Click("AddNumberToolStripMenuItem_Click", On<GetNumberForm>(g =>
+            Click("AddNumberToolStripMenuItem_Click", Dialogs.On<GetNumberForm>(g =>
             {
                 TextBox t = TestApp.Field<TextBox>(g, "textBoxNumber");
                 t.Text = "0";
@@ -299,7 +267,7 @@ namespace charger.Tests
             TurnWork(true, "足疗 轮钟");
             ServiceState s1 = Line("S1");
             Pick("listViewService", false, s1.Id.ToString());
-            Click("appendServiceToolStripMenuItem_Click", On<AppendServiceForm>(a =>
+            Click("appendServiceToolStripMenuItem_Click", Dialogs.On<AppendServiceForm>(a =>
             {
                 TestApp.Field<ComboBox>(a, "comboBoxServiceKind").SelectedItem = "推拿";
                 TestApp.Field<TextBox>(a, "textBoxNumber").Text = "2";
@@ -331,7 +299,7 @@ namespace charger.Tests
             Start();
             DateTime at = DateTime.Today.AddHours(20);
             Pick("listViewStaffState", false, "S1");
-            Click("appointmentToolStripMenuItem_Click", On<addAppointmentForm>(a =>
+            Click("appointmentToolStripMenuItem_Click", Dialogs.On<addAppointmentForm>(a =>
             {
                 Assert.Equal("预约 S1 张三", a.Text);
                 TestApp.Field<DateTimePicker>(a, "dateTimePickerTime").Value = at;
@@ -363,7 +331,7 @@ namespace charger.Tests
 
         void TurnInMoney(string money, string password)
         {
-            Click("TurnInMoneyToolStripMenuItem_Click", On<TurnInMoneyForm>(t =>
+            Click("TurnInMoneyToolStripMenuItem_Click", Dialogs.On<TurnInMoneyForm>(t =>
             {
                 TestApp.Field<TextBox>(t, "textBoxMoney").Text = money;
                 TestApp.Field<TextBox>(t, "textBoxUserName").Text = "admin";
@@ -388,7 +356,7 @@ namespace charger.Tests
             ConnectWork c = new ConnectWork();
             Assert.Equal("-100", TestApp.Field<TextBox>(c, "textBoxIncome").Text);
             Assert.Equal("400", TestApp.Field<TextBox>(c, "textBoxShouldMoney").Text);
-            Click("TurnInMoneyRecordToolStripMenuItem_Click", On<TurnInMoneyRecordForm>(r =>
+            Click("TurnInMoneyRecordToolStripMenuItem_Click", Dialogs.On<TurnInMoneyRecordForm>(r =>
             {
                 Assert.Equal("100", TestApp.Field<ListView>(r, "listView").Items[0].SubItems[1].Text);
                 r.Close();
@@ -403,7 +371,7 @@ namespace charger.Tests
             SystemSet set = new SystemSet();
             set.LastLeaveMoney = 200;
             set.saveSystemset();
-            Click("toolStripButtonExitLogin_Click", On<ConnectWork>(c =>
+            Click("toolStripButtonExitLogin_Click", Dialogs.On<ConnectWork>(c =>
             {
                 TestApp.Field<TextBox>(c, "textBoxRealMoney").Text = "150";
                 TestApp.Field<TextBox>(c, "textBoxUserName").Text = "li";
@@ -432,7 +400,7 @@ namespace charger.Tests
             bll.AddRecord(new ConnectWorkRecord("admin", DateTime.Today, DateTime.Now, 0, 100, 100, 100, 0, 0, 100, "li", ""));
             bll.AddRecord(new ConnectWorkRecord("li", DateTime.Today, DateTime.Now, 100, 50, 150, 140, 0, -10, 140, "admin", "少十元"));
             string shown = "";
-            Dialogs.Handler list = On<ConnectWorkForm>(f =>
+            Dialogs.Handler list = Dialogs.On<ConnectWorkForm>(f =>
             {
                 shown = string.Join(",", TestApp.Field<ListView>(f, "listView").Items.Cast<ListViewItem>().Select(i => i.Text));
                 f.Close();
