@@ -177,13 +177,15 @@ namespace charger.Tests
         public void UnfinishedTurnIsRecoveredFromTheJournalAtStart()
         {
             Start();
+            saw.AddAppointment("S1", DateTime.Today.AddHours(20), "");
             StaffAssignWorkForm f = new StaffAssignWorkForm();
+            Dialogs.Reply = DialogResult.Cancel; // 预约的 S1 不上钟，轮过去
             Dialogs.Run(() => { f.Show(); AddLine(f, "足疗 轮钟"); AddLine(f, "足疗 点钟 S3"); });
-            Assert.Equal("S2:2,S3:1,S1:1", Queue());
+            Assert.Equal("S3:1,S1:1,S2:1", Queue());
             f.Dispose(); // 程序在开钟时中断
             // Mainview_Load 在 Login 之后的恢复步骤（Charger/Mainview.2.cs）
             string tmp = WorkPath.path + "\\temp.tmp";
-            Assert.Equal(new[] { "S1", "S3" }, File.ReadAllLines(tmp));
+            Assert.Equal(new[] { "S1", "S2", "S3" }, File.ReadAllLines(tmp));
             foreach (string id in File.ReadAllLines(tmp).TakeWhile(l => l.Length > 0))
             {
                 saw.CancelWork(id);

@@ -107,6 +107,7 @@ namespace charger.BLL
                         {
                             staffworkList.Add(new Staffwork(staffList[i].StaffId, staffList[i].StaffName, serviceId, 0, 2, false));
                             Turn(staffList[i].StaffId, serviceId, 0);
+                            System.IO.File.AppendAllText(WorkPath.path + "\\temp.tmp", staffList[i].StaffId + Environment.NewLine);
                         }
                     }
                     else
