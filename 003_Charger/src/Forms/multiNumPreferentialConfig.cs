@@ -1,20 +1,29 @@
-using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
+using Lephone.Data;
 
 namespace charger
 {
-    // shell: issue 7 writes this class
-    public class multiNumPreferentialConfig
+    /// <summary>
+    /// 多钟打折配置
+    /// </summary>
+    public static class multiNumPreferentialConfig
     {
         public static List<multiNumConfigDataType> getConfig()
         {
-            throw new NotImplementedException("issue 7");
+            return DbEntry.From<multiNumConfigDataType>().Where(WhereCondition.EmptyCondition).Select();
         }
 
         public static void saveConfig(List<multiNumConfigDataType> list)
         {
-            throw new NotImplementedException("issue 7");
+            DbEntry.UsingTransaction(delegate
+            {
+                DbEntry.Delete<multiNumConfigDataType>(WhereCondition.EmptyCondition);
+                foreach (multiNumConfigDataType dataType in list)
+                {
+                    dataType.Id = 0;
+                    DbEntry.Save(dataType);
+                }
+            });
         }
     }
 }
