@@ -1,15 +1,21 @@
-using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
-
 namespace charger
 {
-    // shell: issue 9 writes this class
-    public class AssignWorkRecordFindForm : Form
+    /// <summary>
+    /// 上钟(排钟)记录查询选择界面
+    /// </summary>
+    public class AssignWorkRecordFindForm : MenuDialog
     {
         public AssignWorkRecordFindForm()
         {
-            throw new NotImplementedException("issue 9");
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            AddButton("buttonToday", "当天上钟记录", delegate { Communal.todayAssignWorkRecord(); });
+            AddButton("buttonYesterday", "昨天上钟记录", delegate { Communal.yestdayAssignWorkRecord(); });
+            AddButton("buttonTime", "指定时间上钟记录", delegate { Communal.AssignWorkRecordInTime(); });
+            InitializeMenu("上钟记录");
         }
     }
 }

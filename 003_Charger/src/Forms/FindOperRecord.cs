@@ -1,20 +1,26 @@
-using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
+using charger.BLL;
 
 namespace charger
 {
-    // shell: issue 9 writes this class
+    /// <summary>
+    /// 操作记录查询
+    /// </summary>
     public class FindOperRecord
     {
-        public FindOperRecord()
-        {
-            throw new NotImplementedException("issue 9");
-        }
-
         public void ShowOperRecord()
         {
-            throw new NotImplementedException("issue 9");
+            List<OperRecord> records = new OperRecordBLL().getAllRecord();
+            if (QueryPeriod.NoRecord(records.Count))
+            {
+                return;
+            }
+            OperationRecord form = new OperationRecord();
+            foreach (OperRecord record in records)
+            {
+                form.setListViewByOp(record);
+            }
+            form.Show();
         }
     }
 }

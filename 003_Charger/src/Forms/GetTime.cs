@@ -1,27 +1,15 @@
-using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
-
 namespace charger
 {
-    // shell: issue 9 writes this class
-    public class GetTime : Form
+    /// <summary>
+    /// 输入时间段
+    /// </summary>
+    public class GetTime : GetCondition
     {
-        public TextBox DateTimeFromText
-        {
-            get { throw new NotImplementedException("issue 9"); }
-            set { throw new NotImplementedException("issue 9"); }
-        }
-
-        public TextBox DateTimeToText
-        {
-            get { throw new NotImplementedException("issue 9"); }
-            set { throw new NotImplementedException("issue 9"); }
-        }
-
         public GetTime()
         {
-            throw new NotImplementedException("issue 9");
+            labelCardNo.Visible = false;
+            CardNoTextBox.Visible = false;
+            Text = "选择时间";
         }
     }
 }

@@ -1,15 +1,11 @@
-using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace MyListView
 {
-    // shell: issue 7 writes this class
+    /// <summary>
+    /// 结帐列表
+    /// </summary>
     public class MyListView : ListView
     {
-        public MyListView()
-        {
-            throw new NotImplementedException("issue 7");
-        }
     }
 }

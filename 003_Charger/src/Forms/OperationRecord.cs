@@ -1,20 +1,21 @@
-using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
-
 namespace charger
 {
-    // shell: issue 9 writes this class
-    public class OperationRecord : Form
+    /// <summary>
+    /// 操作记录
+    /// </summary>
+    public class OperationRecord : ReportShow
     {
         public OperationRecord()
         {
-            throw new NotImplementedException("issue 9");
+            Text = "操作记录";
+            SetColumns("编号", "操作员", "操作类型", "时间", "操作内容");
+            listViewRecord.Columns[3].Width = 130;
+            listViewRecord.Columns[4].Width = 400;
         }
 
-        public void setListViewByOp(OperRecord record)
+        public void setListViewByOp(OperRecord op)
         {
-            throw new NotImplementedException("issue 9");
+            AddRow(op.Id.ToString(), op.userName, op.opKind, op.time.ToString(), op.op);
         }
     }
 }

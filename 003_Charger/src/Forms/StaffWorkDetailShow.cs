@@ -1,37 +1,25 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
 
 namespace charger
 {
-    // shell: issue 9 writes this class
-    public class StaffWorkDetailShow : Form
+    /// <summary>
+    /// 员工工作明细: 每天各项目的钟数, 然后是每一笔消费
+    /// </summary>
+    public class StaffWorkDetailShow : StaffWorkStateShow
     {
-        public DateTime timeFrom
-        {
-            get { throw new NotImplementedException("issue 9"); }
-            set { throw new NotImplementedException("issue 9"); }
-        }
-
-        public DateTime timeTo
-        {
-            get { throw new NotImplementedException("issue 9"); }
-            set { throw new NotImplementedException("issue 9"); }
-        }
+        public DateTime timeFrom;
+        public DateTime timeTo;
 
         public StaffWorkDetailShow()
         {
-            throw new NotImplementedException("issue 9");
-        }
-
-        public void SetCaption(string caption)
-        {
-            throw new NotImplementedException("issue 9");
+            Text = "员工工作明细";
+            listViewRecord.Columns[0].Text = "员工工作明细";
         }
 
         public void setListViewByList(List<string> list)
         {
-            throw new NotImplementedException("issue 9");
+            SetByRecordList(list);
         }
     }
 }

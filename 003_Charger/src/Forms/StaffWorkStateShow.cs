@@ -1,25 +1,25 @@
-using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
 
 namespace charger
 {
-    // shell: issue 9 writes this class
-    public class StaffWorkStateShow : Form
+    /// <summary>
+    /// 员工工作情况: 第一行为各项目总钟数, 以下每个员工一行(钟数及提成)
+    /// </summary>
+    public class StaffWorkStateShow : ReportShow
     {
         public StaffWorkStateShow()
         {
-            throw new NotImplementedException("issue 9");
+            Text = "员工工作情况";
+            SetColumns("员工工作情况");
+            listViewRecord.Columns[0].Width = 740;
         }
 
-        public void SetByRecordList(List<string> list)
+        public void SetByRecordList(List<string> recordList)
         {
-            throw new NotImplementedException("issue 9");
-        }
-
-        public void SetCaption(string caption)
-        {
-            throw new NotImplementedException("issue 9");
+            foreach (string line in recordList)
+            {
+                AddRow(line);
+            }
         }
     }
 }

@@ -1,25 +1,26 @@
-using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
 
 namespace charger
 {
-    // shell: issue 9 writes this class
-    public class StaffWorkStatistics : Form
+    /// <summary>
+    /// 员工工作统计排行: 按总钟数从多到少
+    /// </summary>
+    public class StaffWorkStatistics : ReportShow
     {
         public StaffWorkStatistics()
         {
-            throw new NotImplementedException("issue 9");
-        }
-
-        public void SetCaption(string caption)
-        {
-            throw new NotImplementedException("issue 9");
+            Text = "员工工作统计排行";
+            SetColumns("名次", "员工编号", "姓名", "总钟数", "点钟", "点钟次数", "轮钟", "不排钟", "金额");
         }
 
         public void setListViewByList(List<StaffWorkCount> list)
         {
-            throw new NotImplementedException("issue 9");
+            for (int i = 0; i < list.Count; i++)
+            {
+                StaffWorkCount c = list[i];
+                AddRow((i + 1).ToString(), c.staffId, c.staffName, c.Count.ToString(), c.AssginCount.ToString(),
+                    c.AssginCountNumber.ToString(), c.turnCount.ToString(), c.NoTurnCount.ToString(), c.Money.ToString());
+            }
         }
     }
 }
