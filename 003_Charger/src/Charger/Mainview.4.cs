@@ -33,10 +33,7 @@ namespace charger
 
         private void SetAllToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (ThisUserRight.UserName != null)
-            {
-                SystemSet();
-            }
+            SystemSet();
         }
 
         private void TurnInMoneyToolStripMenuItem_Click(object sender, EventArgs e)
