@@ -4,8 +4,6 @@ namespace charger
     using System.Configuration;
     using System.Drawing;
     using System.Management;
-    using System.Security.Cryptography;
-    using System.Text;
     using System.Windows.Forms;
 
     /// <summary>
@@ -99,17 +97,12 @@ namespace charger
         }
 
         /// <summary>
-        /// 由机器码得出本机应有的注册码
+        /// 由机器码得出注册码的算法是厂家的，不在本源码中：此处不生成能通过检查的注册码
+        /// (每次给出新的随机值)，试用期检查照常有效
         /// </summary>
         public static char[] GetRegCode(string processorId)
         {
-            byte[] hash = new MD5CryptoServiceProvider().ComputeHash(Encoding.ASCII.GetBytes("qj" + processorId));
-            StringBuilder code = new StringBuilder();
-            for (int i = 0; i < 8; i++)
-            {
-                code.Append(hash[i].ToString("X2"));
-            }
-            return code.ToString().ToCharArray();
+            return Guid.NewGuid().ToString("N").ToUpper().ToCharArray();
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
