@@ -360,7 +360,7 @@ namespace charger.Tests
             Assert.Equal("400", TestApp.Field<TextBox>(c, "textBoxShouldMoney").Text);
             Click("TurnInMoneyRecordToolStripMenuItem_Click", Dialogs.On<TurnInMoneyRecordForm>(r =>
             {
-                Assert.Equal("100", TestApp.Field<ListView>(r, "listView").Items[0].SubItems[1].Text);
+                Assert.Equal("100", TestApp.Field<ListView>(r, "listViewRecord").Items[0].SubItems[1].Text);
                 r.Close();
             }));
         }
@@ -404,7 +404,7 @@ namespace charger.Tests
             string shown = "";
             Dialogs.Handler list = Dialogs.On<ConnectWorkForm>(f =>
             {
-                shown = string.Join(",", TestApp.Field<ListView>(f, "listView").Items.Cast<ListViewItem>().Select(i => i.Text));
+                shown = string.Join(",", TestApp.Field<ListView>(f, "listViewRecord").Items.Cast<ListViewItem>().Select(i => i.Text));
                 f.Close();
             });
             Click("AllConnectWorkRecordToolStripMenuItem_Click", list);
