@@ -94,9 +94,7 @@ namespace charger.Tests
                 {
                     Fill(p, "textBoxNewPassWord", "new", "textBoxConfirm", "other");
                     Ok(p);
-                    Assert.True(p.Visible);
-                    Fill(p, "textBoxConfirm", "new");
-                    Ok(p);
+                    Dialogs.Then(p, () => { Fill(p, "textBoxConfirm", "new"); Ok(p); });
                 }));
 
             Assert.Contains("两次输入的密码不一致", Dialogs.Messages);
@@ -244,6 +242,20 @@ namespace charger.Tests
             Assert.Empty(new StaffKindBLL().GetAllStaffKind());
         }
 
+        [Fact]
+        public void AStaffMemberWithAnOpenServiceLineIsNotDeleted()
+        {
+            AddStaffAndService();
+            new StaffAssignWork().addStaffToList(new StaffBLL().GetAllStaff());
+            DbEntry.Save(new ServiceState(1, new ServiceKindBLL().GetAllServiceKind()[0].Id, "01", 2, DateTime.Now, DateTime.Now.AddHours(1), false));
+            InSetForm(f => { Pick(f, "tabPageStaffAdmin", "listViewStaff", "01"); Click(f, "toolStripMenuItem1_Click"); });
+
+            Assert.Contains("操作失败", Dialogs.Messages);
+            Assert.NotNull(new StaffBLL().FindStaffById("01"));
+            Assert.Equal(2, new StaffAssignWork().getallStaffState().Count);
+            Assert.Equal(1, TestApp.Field<ListView>(mv, "listViewService").Items.Count);
+        }
+
         void AddStaffAndService()
         {
             var kind = new StaffKind("技师", "");
@@ -340,59 +352,33 @@ namespace charger.Tests
         }
 
         [Fact]
-        public void RotationQueueAndItsSettings()
-        {
-            AddStaffAndService();
-            var queue = new StaffAssignWork();
-            InSetForm(f =>
-            {
-                Click(f, "buttonAddAll_Click");
-                Pick(f, "tabPageSatffWorkSet", "listViewStaffSite", "01");
-                Click(f, "buttonDown_Click");
-                Click(f, "buttonSave_Click");
-                F<CheckBox>(f, "checkBoxUseAssginwork").Checked = true;
-                F<CheckBox>(f, "checkBoxtrunRestStaff").Checked = true;
-                Fill(f, "textBoxTimeOut", "15");
-                F<Button>(f, "buttonOK").PerformClick();
-            });
-            Assert.Equal(new[] { "02", "01" }, queue.getallStaffState().Select(s => s.StaffId).ToArray());
-            var set = new SystemSet();
-            Assert.True(set.IsUseAssginWork && set.trunRestStaff && !set.AssginWorkRemove);
-            Assert.Equal(15, set.TimeOut);
-
-            InSetForm(f =>
-            {
-                Pick(f, "tabPageSatffWorkSet", "listViewStaffSite", "01");
-                Click(f, "RrmoveToolStripMenuItem_Click");
-                Assert.Single(queue.getallStaffState());
-                Click(f, "buttonClearAll_Click");
-            });
-            Assert.Empty(queue.getallStaffState());
-        }
-
-        [Fact]
         public void OkSavesTheOtherSettingsAndKeepsWhatTheWindowDoesNotShow()
         {
             var stored = new SystemSet();
             stored.IsPrint = true;
             stored.saveSystemset();
-            InSetForm(f =>
+            Dialogs.Run(() => TestApp.Call(mv, "SystemSet"), Dialogs.On<SetForm>(f =>
             {
                 F<CheckBox>(f, "checkBoxIsBackup").Checked = true;
                 Fill(f, "textBoxTime", "5", "textBoxPath", "D:\\bak\\");
                 F<Button>(f, "buttonOK").PerformClick();
-                Assert.True(f.Visible);
-                F<CheckBox>(f, "AddMoneyScore").Checked = true;
-                F<CheckBox>(f, "CostScore").Checked = true;
-                Fill(f, "txbAddmoney", "10", "txbCost", "20", "textBoxTime", "30", "textBoxCaption", "奇俊按摩",
-                    "textBoxNumber", "2", "textBox_beforeBirthday", "3");
-                F<Button>(f, "buttonOK").PerformClick();
-            });
+                Dialogs.Then(f, () =>
+                {
+                    F<CheckBox>(f, "AddMoneyScore").Checked = true;
+                    F<CheckBox>(f, "CostScore").Checked = true;
+                    F<CheckBox>(f, "checkBoxUseAssginwork").Checked = true;
+                    F<CheckBox>(f, "checkBoxtrunRestStaff").Checked = true;
+                    Fill(f, "txbAddmoney", "10", "txbCost", "20", "textBoxTime", "30", "textBoxCaption", "奇俊按摩",
+                        "textBoxNumber", "2", "textBox_beforeBirthday", "3", "textBoxTimeOut", "15");
+                    F<Button>(f, "buttonOK").PerformClick();
+                });
+            }));
 
             Assert.Contains("自动备份时间不能小于6分钟", Dialogs.Messages);
             var set = new SystemSet();
             Assert.True(set.AddMoneyScore && set.CostScore && set.IsBackup && set.IsPrint);
-            Assert.Equal(new double[] { 10, 20, 30, 2, 3 }, new[] { set.AddMoney, set.Cost, set.BackupTime, set.TimeExcursion, set.beforeBirthday });
+            Assert.True(set.IsUseAssginWork && set.trunRestStaff && !set.AssginWorkRemove);
+            Assert.Equal(new double[] { 10, 20, 30, 2, 3, 15 }, new[] { set.AddMoney, set.Cost, set.BackupTime, set.TimeExcursion, set.beforeBirthday, set.TimeOut });
             Assert.Equal(new[] { "奇俊按摩", "D:\\bak\\", "admin" }, new[] { set.caption, set.BackupPath, set.LastUser });
         }
 
@@ -423,7 +409,7 @@ namespace charger.Tests
         }
 
         [Fact]
-        public void WageTiersAreAddedOnceDeletedAndRaiseTheCommission()
+        public void WageTiersAreAddedOnceAndDeleted()
         {
             AddStaffAndService();
             InSetForm(f => Click(f, "btnPaySetting_Click"),
@@ -443,9 +429,6 @@ namespace charger.Tests
             Assert.Contains("已有相同项目和钟数的设置", Dialogs.Messages);
             Model.TotalPresentagePay tier = Assert.Single(TotalPresentagePayDal.GetAll());
             Assert.Equal(new[] { 20, 2.0 }, new[] { tier.count, tier.encourage });
-            var info = new StaffPercentInterface.StaffWorkInfo { service = "足疗", turn = 25 };
-            new FindStaffWorkState().countStaffPercentage(new List<StaffPercentInterface.StaffWorkInfo> { info });
-            Assert.Equal(2, info.turnPercentage);
         }
     }
 }

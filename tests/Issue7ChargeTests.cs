@@ -76,9 +76,9 @@ namespace charger.Tests
         [Fact]
         public void CardChargeDeductsTheBalanceAndRecordsEachLine()
         {
-            Mainview mv = Shop();
+            Mainview mv = Shop(270.4);
             CardCharge(mv, Lines<MemberCharge>("1001", null, null));
-            Assert.Equal(300, Card().money);
+            Assert.Equal(70.4, Card().money, 10);   // a float holds 70.4 only as 70.4000015
             List<CostInfo> lines = Charges();
             Assert.Equal(2, lines.Count);
             Assert.All(lines, c => { Assert.Equal(100, c.money); Assert.Equal("01", c.staffId); Assert.Equal(service.Id, c.serviceKind); });
@@ -106,7 +106,8 @@ namespace charger.Tests
             {
                 C<TextBox>(f, "textBoxUserName").Text = "cashier";
                 C<TextBox>(f, "textBoxPassWord").Text = "1";
-                f.BeginInvoke((Action)(() => { C<Button>(f, "buttonOK").PerformClick(); C<Button>(f, "buttonCancel").PerformClick(); }));
+                C<Button>(f, "buttonOK").PerformClick();
+                Dialogs.Then(f, () => C<Button>(f, "buttonCancel").PerformClick());
             });
             CardCharge(mv, Lines<MemberCharge>("1001", "80"), auth);
             Assert.Contains(Dialogs.Messages, m => m.Contains("没有修改消费记录的权限"));
@@ -195,21 +196,42 @@ namespace charger.Tests
             Assert.Contains("收费 100元", Dialogs.Messages);
         }
 
+        /// <summary>The line's money changed to 80 asks for authorisation: refused (the window stays open), then allowed;
+        /// the score (1 a 10元) is added once.</summary>
         [Fact]
         public void CheckoutOfTheLineByCard()
         {
             Mainview mv = Working();
+            SystemSet set = new SystemSet();
+            set.CostScore = true;
+            set.Cost = 10;
+            set.saveSystemset();
+            new UserAdminBLL().AddNewUser(new User { userName = "cashier", passWord = "1", other = "", realName = "", identifier = "", phone = "" }, new List<int> { 1 });
+            int asked = 0;
             Dialogs.Run(() => TestApp.Call(mv, "MemberChargeToolStripMenuItem_Click", null, EventArgs.Empty),
                 Dialogs.On<PayFormForAssginWork>(f =>
                 {
                     TabControl tabs = C<TabControl>(f, "tabControlPay");
                     tabs.SelectedIndex = 1;
                     C<MaskedTextBox>(f, "CardNoTextBox").Text = "1001";
-                    Click(f, "buttonOK");
+                    C<ListView>(f, "myListView").Items[0].SubItems[8].Text = "80";
+                    TestApp.Call(f, "getExpenseFromListView");
+                    C<Button>(f, "buttonOK").PerformClick();
+                    Dialogs.Then(f, () => C<Button>(f, "buttonOK").PerformClick());
+                }),
+                Dialogs.On<TempAuthForm>(f =>
+                {
+                    bool refused = asked++ == 0;
+                    C<TextBox>(f, "textBoxUserName").Text = refused ? "cashier" : "admin";
+                    C<TextBox>(f, "textBoxPassWord").Text = refused ? "1" : "123456";
+                    C<Button>(f, "buttonOK").PerformClick();
+                    if (refused) Dialogs.Then(f, () => C<Button>(f, "buttonCancel").PerformClick());
                 }));
+            Assert.Contains(Dialogs.Messages, m => m.Contains("没有修改消费记录的权限"));
             AssertCheckedOut();
-            Assert.Equal(400, Card().money);
-            Assert.Equal(100, Charges().Single().money);
+            Assert.Equal(420, Card().money);
+            Assert.Equal(8, Card().score);
+            Assert.Equal(80, Charges().Single().money);
         }
 
         private static void Switch(string flag)

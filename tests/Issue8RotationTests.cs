@@ -229,9 +229,7 @@ namespace charger.Tests
                 TextBox t = TestApp.Field<TextBox>(g, "textBoxNumber");
                 t.Text = "0";
                 TestApp.Field<Button>(g, "buttonOK").PerformClick();
-                Assert.Equal(DialogResult.None, g.DialogResult);
-                t.Text = "1";
-                TestApp.Field<Button>(g, "buttonOK").PerformClick();
+                Dialogs.Then(g, () => { t.Text = "1"; TestApp.Field<Button>(g, "buttonOK").PerformClick(); });
             }));
             Assert.Contains("小时次数必须为大于0的数", Dialogs.Messages);
             Assert.Equal(3, (Line("S2").EndTime - end2).TotalHours, 0);
@@ -379,9 +377,11 @@ namespace charger.Tests
                 TestApp.Field<TextBox>(c, "textBoxUserName").Text = "li";
                 TestApp.Field<TextBox>(c, "textBoxPassWord").Text = "bad";
                 TestApp.Field<Button>(c, "buttonOK").PerformClick();
-                Assert.Equal(DialogResult.None, c.DialogResult);
-                TestApp.Field<TextBox>(c, "textBoxPassWord").Text = "888";
-                TestApp.Field<Button>(c, "buttonOK").PerformClick();
+                Dialogs.Then(c, () =>
+                {
+                    TestApp.Field<TextBox>(c, "textBoxPassWord").Text = "888";
+                    TestApp.Field<Button>(c, "buttonOK").PerformClick();
+                });
             }));
             ConnectWorkRecord r = new ConnectWorkRecordBLL().GetAllRecord().Single();
             Assert.Equal("admin", r.offDutyUser);

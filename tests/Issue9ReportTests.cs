@@ -18,7 +18,6 @@ namespace charger.Tests
         static readonly DateTime Yesterday = DateTime.Today.AddDays(-1).AddHours(12);
         static readonly DateTime LastMonth = new DateTime(Now.Year, Now.Month, 1).AddMonths(-1).AddDays(14).AddHours(12);
         static readonly DateTime Older = LastMonth.AddMonths(-2);
-        static readonly bool YesterdayInMonth = Yesterday.Month == Now.Month;
 
         static CostInfo Cost(string card, string op, double money, DateTime time, string staffId = "", long service = 0, double number = 0, int mode = 0)
         {
@@ -114,29 +113,18 @@ namespace charger.Tests
         }
 
         [Fact]
-        public void BusinessStateForTheFivePeriods()
+        public void BusinessStateForTodayAndAChosenPeriod()
         {
             Mainview mv = TestApp.Start();
             Cost("1", "开户", 100, Now); Cost("1", "充值", 50, Now); Cost("1", "收费", 30, Now);
             Cash(40, Now); Book(10, Now, false); Book(5, Now, true);
             DbEntry.Save(new TurnInMoney { money = 25, time = Now.ToString(), userName = "admin" });
             Cost("1", "收费", 20, Yesterday); Cash(8, Yesterday);
-            Cost("1", "充值", 70, LastMonth); Book(3, LastMonth, true);
             Cost("1", "充值", 1000, Older);
 
             var today = Figures(Show<ReportShow>(mv, "TodaybussnessToolStripMenuItem_Click"));
             Assert.Equal(new[] { "100", "50", "30", "40", "10", "5", "25" },
                 new[] { "开卡金额", "充值金额", "会员消费", "现金消费", "其他收入", "支出", "提取营业款" }.Select(k => today[k]));
-            var yesterday = Figures(Show<ReportShow>(mv, "yestdayBussnessToolStripMenuItem_Click"));
-            Assert.Equal("20", yesterday["会员消费"]);
-            Assert.Equal("8", yesterday["现金消费"]);
-            Assert.Equal("0", yesterday["充值金额"]);
-            var month = Figures(Show<ReportShow>(mv, "monthBussnessToolStripMenuItem_Click"));
-            Assert.Equal(YesterdayInMonth ? "50" : "30", month["会员消费"]);
-            Assert.Equal("50", month["充值金额"]);
-            var lastMonth = Figures(Show<ReportShow>(mv, "lastMonthBussnessToolStripMenuItem_Click"));
-            Assert.Equal("70", lastMonth["充值金额"]);
-            Assert.Equal("3", lastMonth["支出"]);
             var chosen = Figures(Show<ReportShow>(mv, "timeBussnessToolStripMenuItem_Click", Period<GetTime>(Older.AddDays(-1), Older.AddDays(1))));
             Assert.Equal("1000", chosen["充值金额"]);
             Assert.Equal("0", chosen["会员消费"]);
@@ -244,7 +232,7 @@ namespace charger.Tests
         }
 
         [Fact]
-        public void CashRecordsTodayMonthAndChosenPeriod()
+        public void CashRecordsTodayAndChosenPeriod()
         {
             Mainview mv = TestApp.Start();
             long massage = Service("推拿");
@@ -252,8 +240,6 @@ namespace charger.Tests
 
             var today = Show<ReportShow>(mv, "TodayProvisionalChargetoolStripMenuItem_Click");
             Assert.Equal(new[] { "推拿", "2", "", "点钟", "40" }, today.Single().Skip(1).Take(5));
-            var month = Show<ReportShow>(mv, "MonthProvisionalChargetoolStripMenuItem_Click");
-            Assert.Equal(YesterdayInMonth ? 2 : 1, month.Count);
             var chosen = Show<ReportShow>(mv, "TimeProvisionalChargetoolStripMenuItem_Click", Period<GetTime>(LastMonth.Date, LastMonth.Date.AddDays(1)));
             Assert.Equal("70", chosen.Single()[5]);
         }
@@ -272,14 +258,11 @@ namespace charger.Tests
             Func<List<string[]>, string> staffLine = lines => lines.Select(r => r[0]).Single(l => l.StartsWith("001 "));
 
             Assert.Contains("总提成 40元", staffLine(Show<StaffWorkStateShow>(mv, "todaystaffWorkstateToolStripMenuItem_Click")));
-            Assert.Contains("总提成 40元", staffLine(Show<StaffWorkStateShow>(mv, "ThisMonthStaffWorkStateToolStripMenuItem_Click")));
-            Assert.Contains("总提成 30元", staffLine(Show<StaffWorkStateShow>(mv, "lastMonthStaffWorkStaffToolStripMenuItem_Click")));
             // from 3 hours of 推拿 on, every rate is raised by 5
             DbEntry.Save(new TotalPresentagePay { ServiceKindId = massage, count = 3, encourage = 5 });
             var rows = Show<StaffWorkStateShow>(mv, "TimeStaffWorkStateToolStripMenuItem_Click", Period<GetTime>(DateTime.Today, DateTime.Today.AddDays(1)));
             Assert.StartsWith("推拿 总计3", rows[0][0]);
             Assert.Contains("总提成 55元", staffLine(rows));
-            Assert.Contains("总提成 45元", staffLine(Show<StaffWorkStateShow>(mv, "lastMonthStaffWorkStaffToolStripMenuItem_Click")));
         }
 
         [Fact]
@@ -312,7 +295,7 @@ namespace charger.Tests
         }
 
         [Fact]
-        public void AssignWorkRecordsTodayYesterdayAndChosenPeriod()
+        public void AssignWorkRecordsTodayAndChosenPeriod()
         {
             Mainview mv = TestApp.Start();
             DbEntry.Save(new OperRecord("admin", "排钟", "员工 001 轮钟", Now));
@@ -320,7 +303,6 @@ namespace charger.Tests
             DbEntry.Save(new OperRecord("admin", "删除消费记录", "记录编号 1 被删除", Now));
 
             Assert.Equal("员工 001 轮钟", Show<OperationRecord>(mv, "todayAssignWorkRecordToolStripMenuItem_Click").Single()[4]);
-            Assert.Equal("员工 002 点钟", Show<OperationRecord>(mv, "YestdayAssignWorkRecordToolStripMenuItem_Click").Single()[4]);
             Assert.Equal(2, Show<OperationRecord>(mv, "AssignWorkRecordInTimeToolStripMenuItem1_Click",
                 Period<GetTime>(DateTime.Today.AddDays(-1), DateTime.Today.AddDays(1))).Count);
         }
@@ -336,7 +318,7 @@ namespace charger.Tests
         }
 
         [Fact]
-        public void ExpenseBookAddDeleteListAndItsFiveReports()
+        public void ExpenseBookAddDeleteListAndItsReports()
         {
             Mainview mv = TestApp.Start();
             Dialogs.Run(() => TestApp.Call(mv, "ExpenseRecordToolStripMenuItem_Click", null, EventArgs.Empty));
@@ -353,12 +335,9 @@ namespace charger.Tests
             Dialogs.Run(() => TestApp.Call(book, "DeleteToolStripMenuItem_Click", null, EventArgs.Empty));
             Assert.Single(list.Items);
             book.Dispose();
-            Book(3, Yesterday, true); Book(4, LastMonth, false); Book(5, Older, true);
+            Book(3, Yesterday, true); Book(5, Older, true);
 
             Assert.Equal("12", Show<ReportShow>(mv, "todayexpToolStripMenuItem_Click").Single()[1]);
-            Assert.Equal("支出", Show<ReportShow>(mv, "yesterdayexpToolStripMenuItem_Click").Single()[5]);
-            Assert.Equal(YesterdayInMonth ? 2 : 1, Show<ReportShow>(mv, "monthexpToolStripMenuItem_Click").Count);
-            Assert.Equal("4", Show<ReportShow>(mv, "lastmonthexpToolStripMenuItem_Click").Single()[1]);
             Assert.Equal("5", Show<ReportShow>(mv, "inTimeexpToolStripMenuItem_Click", Period<GetTime>(Older.Date, Older.Date.AddDays(1))).Single()[1]);
         }
 

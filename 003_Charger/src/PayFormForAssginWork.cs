@@ -597,6 +597,7 @@ namespace charger
                     {
                         MessageBox.Show("打印失败" + e2.Message);
                     }
+                    DialogResult = DialogResult.OK;
                 }
                 else
                 {
@@ -688,15 +689,6 @@ namespace charger
                             {
                                 if (customer.money >= money)
                                 {
-                                    #region 会输欧乃
-                                    ScoreByChargeInfoStrategy scoreStrategy = new ScoreByChargeInfoStrategy();
-                                    ChargeInfo scoreInfo = new ChargeInfo("Cost", money);
-                                    double befscore = customer.score;
-                                    customer.score += scoreStrategy.GetScore(scoreInfo);
-
-                                    List<PresentInfo> pinfo = PresentBLL_.GetAllPresent();
-                                    
-                                    #endregion
                                     try
                                     {
                                         bool isModify = false;
@@ -730,6 +722,15 @@ namespace charger
                                                 return;
                                             }
                                         }
+                                        #region 会输欧乃
+                                        ScoreByChargeInfoStrategy scoreStrategy = new ScoreByChargeInfoStrategy();
+                                        ChargeInfo scoreInfo = new ChargeInfo("Cost", money);
+                                        double befscore = customer.score;
+                                        customer.score += scoreStrategy.GetScore(scoreInfo);
+
+                                        List<PresentInfo> pinfo = PresentBLL_.GetAllPresent();
+                                    
+                                        #endregion
 
                                         customerBLL_.ModifyCustomerInfo(customer, expenditureList);
                                         //完成服务
@@ -767,6 +768,7 @@ namespace charger
                                     {
                                         MessageBox.Show("打印失败" + e4.Message);
                                     }
+                                    DialogResult = DialogResult.OK;
                                 }
                                 else
                                 {

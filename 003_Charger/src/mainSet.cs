@@ -1485,6 +1485,7 @@ namespace charger
                 SystemSet_.standardServiceId = 0;
             }
             SystemSet_.saveSystemset();
+            DialogResult = DialogResult.OK;
         }
 
         private void buttonPlugsAdmin_Click(object sender, EventArgs e)

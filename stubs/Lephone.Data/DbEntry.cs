@@ -349,7 +349,7 @@ namespace Lephone.Data
             List<string> cols = new List<string> { "[Id] INTEGER PRIMARY KEY AUTOINCREMENT" };
             foreach (Member m in Members)
             {
-                string type = m.Type == typeof(double) ? "REAL" : m.Type == typeof(string) || m.Type == typeof(DateTime) ? "TEXT" : "INTEGER";
+                string type = m.Type == typeof(double) ? "DOUBLE" : m.Type == typeof(string) || m.Type == typeof(DateTime) ? "TEXT" : "INTEGER";
                 cols.Add("[" + m.Name + "] " + type);
             }
             string sql = "CREATE TABLE IF NOT EXISTS [" + Name + "] (" + string.Join(", ", cols) + ");";

@@ -141,6 +141,23 @@ namespace charger.Tests
 
         static ExceptionDispatchInfo failure;
 
+        /// <summary>Runs next on a later tick, after the refusal that was just answered: the form must still be open
+        /// then (Mono closes a modal form once its DialogResult is set).</summary>
+        public static void Then(Form form, Action next)
+        {
+            Timer later = new Timer { Interval = 100 };
+            later.Tick += delegate
+            {
+                later.Dispose();
+                form.BeginInvoke((Action)(() => Fill(new Handler { Fill = f =>
+                {
+                    if (!f.Visible) throw new Xunit.Sdk.XunitException(f.GetType().Name + " closed after refusing its input");
+                    next();
+                } }, form)));
+            };
+            later.Start();
+        }
+
         static void Fill(Handler handler, Form form)
         {
             try

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using charger.DAL;
 using Lephone.Data;
@@ -84,12 +85,16 @@ namespace charger.BLL
         }
 
         /// <summary>
-        /// 删除员工及其提成设置与排钟记录
+        /// 删除员工及其提成设置与排钟记录；还有未结帐的服务时不删除
         /// </summary>
         public void DeleteStaff(string staffId)
         {
             DbEntry.UsingTransaction(delegate
             {
+                if (DalFactory.CreateServiceState().GetAllRecord().Exists(s => s.staffId == staffId))
+                {
+                    throw new Exception("该员工还有未结帐的服务");
+                }
                 staffDAL_.DeleteStaff(staffId);
                 DalFactory.CreateStaffPercentage().DeleteRecordByStaffId(staffId);
                 DalFactory.CreateStaffState().RemoveStaff(staffId);
@@ -106,9 +111,22 @@ namespace charger.BLL
             return staffDAL_.GetAllStaff();
         }
 
+        /// <summary>
+        /// 修改员工资料，排钟记录中的姓名一起改
+        /// </summary>
         public void ModifyStaff(Staff staff)
         {
-            staffDAL_.ModifyStaff(staff);
+            DbEntry.UsingTransaction(delegate
+            {
+                staffDAL_.ModifyStaff(staff);
+                IStaffState staffStateDAL = DalFactory.CreateStaffState();
+                StaffState staffState = staffStateDAL.getRecordByStaffId(staff.staffId);
+                if (staffState != null)
+                {
+                    staffState.StaffName = staff.staffName;
+                    staffStateDAL.ModifyStaffState(staffState);
+                }
+            });
         }
     }
 }

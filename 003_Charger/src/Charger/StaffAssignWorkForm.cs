@@ -265,6 +265,7 @@ namespace charger
             {
                 MessageBox.Show("操作失败 原因：" + ex.Message);
             }
+            this.DialogResult = DialogResult.OK;
 
 
         }

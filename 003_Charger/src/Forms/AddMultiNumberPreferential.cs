@@ -57,6 +57,10 @@ namespace charger
                 this.textBoxPreferential.Focus();
                 base.DialogResult = DialogResult.None;
             }
+            else
+            {
+                base.DialogResult = DialogResult.OK;
+            }
         }
 
         public multiNumConfigDataType getDate()
@@ -122,7 +126,6 @@ namespace charger
             this.comboBoxLimit.Name = "comboBoxLimit";
             this.comboBoxLimit.Size = new System.Drawing.Size(0x6a, 20);
             this.comboBoxLimit.TabIndex = 4;
-            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOK.Location = new System.Drawing.Point(0x2f, 0xa3);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(0x4b, 0x17);

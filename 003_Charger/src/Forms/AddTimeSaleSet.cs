@@ -55,6 +55,10 @@ namespace charger
                 this.textBoxSales.Focus();
                 base.DialogResult = DialogResult.None;
             }
+            else
+            {
+                base.DialogResult = DialogResult.OK;
+            }
         }
 
         public timeSaleConfigDataType GetDate()
@@ -122,7 +126,6 @@ namespace charger
             this.textBoxSales.Name = "textBoxSales";
             this.textBoxSales.Size = new System.Drawing.Size(0x6a, 0x15);
             this.textBoxSales.TabIndex = 4;
-            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOK.Location = new System.Drawing.Point(0x2f, 0xa3);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(0x4b, 0x17);

@@ -37,6 +37,10 @@ namespace charger
                 MessageBox.Show("项目名称不能为空");
                 base.DialogResult = DialogResult.None;
             }
+            else
+            {
+                base.DialogResult = DialogResult.OK;
+            }
         }
 
         public UnSaleServiceDataType GetDate()
@@ -68,7 +72,6 @@ namespace charger
             this.comboBoxServiceName.Name = "comboBoxServiceName";
             this.comboBoxServiceName.Size = new System.Drawing.Size(0x6a, 20);
             this.comboBoxServiceName.TabIndex = 1;
-            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOK.Location = new System.Drawing.Point(0x2f, 0x53);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(0x4b, 0x17);

@@ -33,7 +33,7 @@ namespace charger
             textBoxName = NewCustomer.AddField(this, new TextBox { ReadOnly = true }, "姓　　名", 30, 61);
             textBoxMoney = NewCustomer.AddField(this, new TextBox { ReadOnly = true }, "余　　额", 30, 97);
             textBoxNewCardNo = NewCustomer.AddField(this, new TextBox(), "新 卡 号", 30, 133);
-            buttonOK = new Button { Text = "确认", DialogResult = DialogResult.OK };
+            buttonOK = new Button { Text = "确认" };
             buttonOK.Click += new EventHandler(buttonOK_Click);
             buttonCancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
             NewCustomer.SetDialog(this, "换卡", 340, 245, buttonOK, buttonCancel);
@@ -61,6 +61,10 @@ namespace charger
                 MessageBox.Show("请输入新卡号");
                 textBoxNewCardNo.Focus();
                 this.DialogResult = DialogResult.None;
+            }
+            else
+            {
+                this.DialogResult = DialogResult.OK;
             }
         }
 

@@ -233,7 +233,6 @@ namespace charger
             // 
             // buttonOK
             // 
-            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOK.Location = new System.Drawing.Point(50, 305);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(75, 23);
@@ -351,6 +350,10 @@ namespace charger
                 MessageBox.Show("帐号或密码错误");
                 DialogResult = DialogResult.None;
                 textBoxPassWord.Focus();
+            }
+            else
+            {
+                DialogResult = DialogResult.OK;
             }
         }
     }

@@ -40,8 +40,8 @@ namespace charger
         /// <summary>确定/取消按钮放在 y 处，并设好对话框的样式</summary>
         protected void SetDialog(string title, int y, int width)
         {
-            this.buttonOk = new Button { DialogResult = DialogResult.OK, Location = new Point(width / 2 - 90, y), Size = new Size(75, 23), Text = "确定" };
-            this.buttonOk.Click += delegate { if (!CheckInput()) { DialogResult = DialogResult.None; } };
+            this.buttonOk = new Button { Location = new Point(width / 2 - 90, y), Size = new Size(75, 23), Text = "确定" };
+            this.buttonOk.Click += delegate { if (CheckInput()) { DialogResult = DialogResult.OK; } };
             this.buttonCancel = new Button { DialogResult = DialogResult.Cancel, Location = new Point(width / 2 + 15, y), Size = new Size(75, 23), Text = "取消" };
             this.Controls.AddRange(new Control[] { this.buttonOk, this.buttonCancel });
             this.AcceptButton = this.buttonOk;

@@ -66,7 +66,7 @@ namespace charger
             checkBoxUsePassWord = NewCustomer.AddField(this, new CheckBox { Text = "使用密码" }, "", 300, 164);
             textBoxPassWord = NewCustomer.AddField(this, new TextBox { PasswordChar = '*' }, "密　　码", 300, 200);
             dateTimePickerBirthday = NewCustomer.AddField(this, new DateTimePicker { ShowCheckBox = true, Format = DateTimePickerFormat.Short }, "生　　日", 300, 236);
-            buttonOK = new Button { Text = "确认", DialogResult = DialogResult.OK };
+            buttonOK = new Button { Text = "确认" };
             buttonOK.Click += new EventHandler(buttonOK_Click);
             buttonCancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
             this.AcceptButton = buttonOK;
@@ -131,6 +131,7 @@ namespace charger
                     return;
                 }
             }
+            this.DialogResult = DialogResult.OK;
         }
 
         /// <summary>

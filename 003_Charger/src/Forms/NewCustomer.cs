@@ -100,7 +100,7 @@ namespace charger
             checkBoxUsePassWord = AddField(this, new CheckBox { Text = "使用密码" }, "", 300, 164);
             textBoxPassWord = AddField(this, new TextBox { PasswordChar = '*' }, "密　　码", 300, 200);
             checkBoxOldCard = AddField(this, new CheckBox { Text = "旧卡转换" }, "", 300, 236);
-            buttonOK = new Button { Text = "确认", DialogResult = DialogResult.OK };
+            buttonOK = new Button { Text = "确认" };
             buttonOK.Click += new EventHandler(buttonOK_Click);
             buttonCancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
             this.AcceptButton = buttonOK;
@@ -117,6 +117,10 @@ namespace charger
                 MessageBox.Show("金额必须是个有效的数字");
                 textBoxPayMoney.Focus();
                 this.DialogResult = DialogResult.None;
+            }
+            else
+            {
+                this.DialogResult = DialogResult.OK;
             }
         }
 

@@ -35,7 +35,7 @@ namespace charger
             listViewPresent = new ListView { View = View.Details, FullRowSelect = true, MultiSelect = false, HideSelection = false, Location = new Point(30, 130), Size = new Size(280, 150) };
             listViewPresent.Columns.Add("积分", 80);
             listViewPresent.Columns.Add("赠品", 190);
-            buttonOK = new Button { Text = "兑换", DialogResult = DialogResult.OK };
+            buttonOK = new Button { Text = "兑换" };
             buttonOK.Click += new EventHandler(buttonOK_Click);
             buttonCancel = new Button { Text = "取消", DialogResult = DialogResult.Cancel };
             this.Controls.Add(listViewPresent);
@@ -85,6 +85,10 @@ namespace charger
             {
                 MessageBox.Show(message);
                 this.DialogResult = DialogResult.None;
+            }
+            else
+            {
+                this.DialogResult = DialogResult.OK;
             }
         }
 

@@ -214,6 +214,10 @@ namespace charger
             {
                 base.DialogResult = DialogResult.None;
             }
+            else
+            {
+                base.DialogResult = DialogResult.OK;
+            }
         }
 
         public List<Expenditure> GetExpenditureList()
@@ -354,7 +358,6 @@ namespace charger
             this.labelTotal.Location = new System.Drawing.Point(10, 234);
             this.labelTotal.Size = new System.Drawing.Size(260, 20);
             this.labelTotal.Text = "合计: 0 元";
-            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOK.Location = new System.Drawing.Point(386, 232);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(0x4b, 0x17);

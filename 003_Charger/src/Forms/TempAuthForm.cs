@@ -51,6 +51,7 @@ namespace charger
                 return;
             }
             this.IsAllowed = true;
+            base.DialogResult = DialogResult.OK;
         }
 
         protected override void Dispose(bool disposing)
@@ -97,7 +98,6 @@ namespace charger
             this.textBoxPassWord.PasswordChar = '*';
             this.textBoxPassWord.Size = new System.Drawing.Size(150, 21);
             this.textBoxPassWord.TabIndex = 1;
-            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOK.Location = new System.Drawing.Point(70, 200);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(0x4b, 0x17);

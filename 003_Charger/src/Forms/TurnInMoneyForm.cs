@@ -102,7 +102,6 @@ namespace charger
             // 
             // buttonOK
             // 
-            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOK.Location = new System.Drawing.Point(50, 150);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(75, 23);
@@ -181,6 +180,10 @@ namespace charger
                 MessageBox.Show("金额必须为大于0的数");
                 DialogResult = DialogResult.None;
                 textBoxMoney.Focus();
+            }
+            else
+            {
+                DialogResult = DialogResult.OK;
             }
         }
     }

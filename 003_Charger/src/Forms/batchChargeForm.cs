@@ -48,6 +48,10 @@ namespace charger
                 MessageBox.Show("收费金额必须为大于0的数字");
                 base.DialogResult = DialogResult.None;
             }
+            else
+            {
+                base.DialogResult = DialogResult.OK;
+            }
         }
 
         /// <summary>
@@ -103,7 +107,6 @@ namespace charger
             this.textBoxMoney.Name = "textBoxMoney";
             this.textBoxMoney.Size = new System.Drawing.Size(0x8a, 0x15);
             this.textBoxMoney.TabIndex = 1;
-            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOK.Location = new System.Drawing.Point(0x3f, 0x83);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(0x4b, 0x17);

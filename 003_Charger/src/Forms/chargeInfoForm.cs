@@ -53,6 +53,10 @@ namespace charger
                 MessageBox.Show("金额必须为有效的数字");
                 base.DialogResult = DialogResult.None;
             }
+            else
+            {
+                base.DialogResult = DialogResult.OK;
+            }
         }
 
         public double getNumber()
@@ -116,7 +120,6 @@ namespace charger
             this.comboBoxAppraisai.Name = "comboBoxAppraisai";
             this.comboBoxAppraisai.Size = new System.Drawing.Size(0x6a, 20);
             this.comboBoxAppraisai.TabIndex = 2;
-            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOK.Location = new System.Drawing.Point(0x3f, 0x93);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(0x4b, 0x17);

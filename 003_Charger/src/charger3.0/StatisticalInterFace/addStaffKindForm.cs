@@ -64,7 +64,6 @@ namespace charger
             // 
             // buttonOk
             // 
-            this.buttonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOk.Location = new System.Drawing.Point(63, 130);
             this.buttonOk.Name = "buttonOk";
             this.buttonOk.Size = new System.Drawing.Size(75, 23);
@@ -120,6 +119,8 @@ namespace charger
                 DialogResult = DialogResult.None;
                 textBoxStaffKindName.Focus();
 
+            } else {
+                DialogResult = DialogResult.OK;
             }
         }
 

@@ -155,6 +155,7 @@ namespace charger
                         this.DialogResult = DialogResult.None;
                         return;
                     }
+                    this.DialogResult = DialogResult.OK;
                 }
             }
         }
@@ -268,7 +269,6 @@ namespace charger
             // 
             // buttonAccept
             // 
-            this.buttonAccept.DialogResult = DialogResult.OK;
             this.buttonAccept.Location = new Point(58, 210);
             this.buttonAccept.Margin = new Padding(4);
             this.buttonAccept.Name = "buttonAccept";

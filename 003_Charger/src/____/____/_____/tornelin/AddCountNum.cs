@@ -51,6 +51,10 @@ namespace charger
                         this.textBoxTimeOut.Focus();
                         base.DialogResult = DialogResult.None;
                     }
+                    else
+                    {
+                        base.DialogResult = DialogResult.OK;
+                    }
                 }
                 catch
                 {
@@ -102,7 +106,6 @@ namespace charger
             this.buttonCancel.TabIndex = 5;
             this.buttonCancel.Text = "取消";
             this.buttonCancel.UseVisualStyleBackColor = true;
-            this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.buttonOK.Location = new System.Drawing.Point(0x2f, 0x83);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(0x4b, 0x17);
