@@ -77,7 +77,13 @@ namespace charger.Tests
         public void CardChargeDeductsTheBalanceAndRecordsEachLine()
         {
             Mainview mv = Shop(270.4);
-            CardCharge(mv, Lines<MemberCharge>("1001", null, null));
+            Dialogs.Handler fill = Lines<MemberCharge>("1001", null, null);
+            CardCharge(mv, Dialogs.On<MemberCharge>(f =>
+            {
+                Button ok = C<Button>(f, "buttonOK");   // the window is sized at the scale it runs at
+                Assert.True(f.ClientRectangle.Contains(f.RectangleToClient(ok.RectangleToScreen(ok.ClientRectangle))), "确定 lies outside 刷卡");
+                fill.Fill(f);
+            }));
             Assert.Equal(70.4, Card().money, 10);   // a float holds 70.4 only as 70.4000015
             List<CostInfo> lines = Charges();
             Assert.Equal(2, lines.Count);

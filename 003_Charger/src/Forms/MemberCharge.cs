@@ -132,7 +132,7 @@ namespace charger
             this.panelTop.Controls.Add(this.labelPassWord);
             this.panelTop.Controls.Add(this.textBoxPassWord);
             this.panelTop.Controls.Add(this.textBoxCustomerInfo);
-            base.ClientSize = new System.Drawing.Size(552, 332);
+            base.ClientSize = new System.Drawing.Size(base.ClientSize.Width, base.ClientSize.Height + this.panelTop.Height);
             base.Name = "MemberCharge";
             this.Text = "刷卡";
             this.panelTop.ResumeLayout(false);

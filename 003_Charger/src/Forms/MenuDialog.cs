@@ -35,10 +35,10 @@ namespace charger
         {
             this.buttonExit = AddButton("buttonExit", "返回上级菜单", null);
             this.buttonExit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.ClientSize = new System.Drawing.Size(267, 32 + 34 * Controls.Count);
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.buttonExit;
-            this.ClientSize = new System.Drawing.Size(267, 32 + 34 * Controls.Count);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.ShowInTaskbar = false;
