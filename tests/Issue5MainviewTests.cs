@@ -63,6 +63,16 @@ namespace charger.Tests
             new UserAdminBLL().AddNewUser(new User("li", "abc", "", 1, "李", "", "", 0, ""), new List<int> { 1 });
             DbEntry.Save(new CostInfo("王", "1", "普通卡", 100, "充值", "admin", 100, 100, DateTime.Now, 0));
 
+            SystemSet set = new SystemSet();
+            set.IsUseCard = true;         // 刷卡登录：卡号不对，不交班
+            set.saveSystemset();
+            Dialogs.Run(() => TestApp.Call(mv, "UserLogin", "li", "abc", "K2"));
+            Assert.Equal(new[] { "帐号,密码错误或者卡号不正确" }, Dialogs.Messages);
+            Assert.Empty(new ConnectWorkRecordBLL().GetAllRecord());
+            Assert.Equal("admin", new SystemSet().LastUser);
+            set.IsUseCard = false;
+            set.saveSystemset();
+
             Dialogs.Reply = DialogResult.Cancel;
             Dialogs.Run(() => TestApp.Call(mv, "UserLogin", "li", "abc", ""));
             Assert.Contains("确认你接手的金额是 100 元", Dialogs.Messages.Single());

@@ -198,6 +198,18 @@ namespace charger.Tests
             Assert.Empty(Costs("1001"));
             Assert.Equal(new[] { "开户", "换卡 原卡号1001" }, Costs("2001").Select(r => r.operationKind));
             Assert.NotNull(Row(mv, "2001"));
+
+            Customer li = Find("1002");
+            li.customerKindId = 0;    // 李四's kind was deleted
+            Lephone.Data.DbEntry.Save(li);
+            Dialogs.Run(() => TestApp.Call(mv, "ChangeCardNo"), Dialogs.On<ChangeCardForm>(f =>
+            {
+                Set(f, "textBoxOldCardNo", "1002");
+                Set(f, "textBoxNewCardNo", "3002");
+                Click(f, "buttonOK");
+            }));
+            Assert.Contains("操作成功 您的新卡号为 3002", Dialogs.Messages);
+            Assert.Equal("未知类型", Costs("3002").Last().CustomerKind);
         }
 
         static void ModifyFromList(Mainview mv, Action<Modify> fill)

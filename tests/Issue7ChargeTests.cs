@@ -203,11 +203,14 @@ namespace charger.Tests
         }
 
         /// <summary>The line's money changed to 80 asks for authorisation: refused (the window stays open), then allowed;
-        /// the score (1 a 10元) is added once.</summary>
+        /// the score (1 a 10元) is added once. The card's kind was deleted: it pays as 未知类型 at 100%.</summary>
         [Fact]
         public void CheckoutOfTheLineByCard()
         {
             Mainview mv = Working();
+            Customer card = Card();
+            card.customerKindId = 0;
+            DbEntry.Save(card);
             SystemSet set = new SystemSet();
             set.CostScore = true;
             set.Cost = 10;

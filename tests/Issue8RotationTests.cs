@@ -97,6 +97,11 @@ namespace charger.Tests
             return saw.GetAllServiceState().Single(s => s.staffId == staffId);
         }
 
+        StaffState State(string staffId)
+        {
+            return saw.getallStaffState().Single(s => s.StaffId == staffId);
+        }
+
         [Fact]
         public void QueueIsSetUpInTheSettingsWindow()
         {
@@ -117,6 +122,11 @@ namespace charger.Tests
             lv.Items[1].Selected = true;
             TestApp.Call(set, "RrmoveToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Equal("S3:2,S2:2", Queue());
+            lv.Items[1].Selected = true;    // 小键盘 + 把所选员工上移一位
+            TestApp.Call(set, "listViewStaffSite_KeyDown", null, new KeyEventArgs(Keys.Add));
+            TestApp.Call(set, "buttonSave_Click", null, EventArgs.Empty);
+            Assert.Equal("S2:2,S3:2", Queue());
+            Assert.True(lv.Items[0].Selected);
             TestApp.Call(set, "buttonClearAll_Click", null, EventArgs.Empty);
             Assert.Equal("", Queue());
         }
@@ -133,6 +143,7 @@ namespace charger.Tests
             Assert.Equal(serial, s2.Serial);
             Assert.Equal(2, s2.serviceMode);
             Assert.Equal(120, (s2.EndTime - s2.StartTime).TotalMinutes, 0);
+            Assert.Equal(120, (State("S2").TimeEnd - State("S2").TimeStart).TotalMinutes, 0);
             Assert.Equal(serial, Line("S1").Serial);
             Assert.Equal(serial + 1, new SystemSet().serial);
             Assert.False(File.Exists(WorkPath.path + "\\temp.tmp"));
@@ -214,7 +225,7 @@ namespace charger.Tests
         {
             Start();
             TurnWork(true, "足疗 轮钟 - 1", "推拿 轮钟 - 1");
-            DateTime end1 = Line("S1").EndTime, end2 = Line("S2").EndTime;
+            DateTime end1 = Line("S1").EndTime, end2 = Line("S2").EndTime, staffEnd2 = State("S2").TimeEnd;
             Pick("listViewService", false, Line("S1").Id.ToString());
             Click("TheSerialAddNumberToolStripMenuItem_Click", Dialogs.On<GetNumberForm>(g =>
             {
@@ -223,6 +234,7 @@ namespace charger.Tests
             }));
             Assert.Equal(120, (Line("S1").EndTime - end1).TotalMinutes, 0);
             Assert.Equal(2, (Line("S2").EndTime - end2).TotalHours, 0);
+            Assert.Equal(2, (State("S2").TimeEnd - staffEnd2).TotalHours, 0);
             Pick("listViewService", false, Line("S2").Id.ToString());
             Click("AddNumberToolStripMenuItem_Click", Dialogs.On<GetNumberForm>(g =>
             {
@@ -233,6 +245,7 @@ namespace charger.Tests
             }));
             Assert.Contains("小时次数必须为大于0的数", Dialogs.Messages);
             Assert.Equal(3, (Line("S2").EndTime - end2).TotalHours, 0);
+            Assert.Equal(3, (State("S2").TimeEnd - staffEnd2).TotalHours, 0);
             Assert.Equal(120, (Line("S1").EndTime - end1).TotalMinutes, 0);
         }
 

@@ -204,19 +204,19 @@ namespace charger.Tests
             ListView list = TestApp.Field<ListView>(show, "listViewRecord");
             list.Items[0].Selected = true;
 
+            Dialogs.Handler auth = Dialogs.On<TempAuthForm>(f =>
+            {
+                f.Controls.Find("textBoxUserName", true)[0].Text = "admin";
+                f.Controls.Find("textBoxPassWord", true)[0].Text = "123456";
+                Click(f, "buttonOK");
+            });
             Dialogs.Run(() => TestApp.Call(show, "ToolStripMenuItemModify_Click", null, EventArgs.Empty),
                 Dialogs.On<ModifyCostRecord>(f =>
                 {
                     f.Controls.Find("textBoxMoney", true)[0].Text = "15";
                     f.Controls.Find("textBoxStaffId", true)[0].Text = "007";
                     Click(f, "buttonOK");
-                }),
-                Dialogs.On<TempAuthForm>(f =>
-                {
-                    f.Controls.Find("textBoxUserName", true)[0].Text = "admin";
-                    f.Controls.Find("textBoxPassWord", true)[0].Text = "123456";
-                    Click(f, "buttonOK");
-                }));
+                }), auth);
             CostInfo saved = DbEntry.GetObject<CostInfo>(CK.K["Id"] == cost.Id);
             Assert.Equal(15, saved.money);
             Assert.Equal("员工007", saved.staffName);
@@ -224,6 +224,16 @@ namespace charger.Tests
             Assert.Equal(massage, saved.serviceKind);
             Assert.Equal("15", list.Items[0].SubItems[10].Text);
             Assert.Single(DbEntry.From<CostInfo>().Where(WhereCondition.EmptyCondition).Select());
+
+            // 项目改为 "无"
+            Dialogs.Run(() => TestApp.Call(show, "ToolStripMenuItemModify_Click", null, EventArgs.Empty),
+                Dialogs.On<ModifyCostRecord>(f =>
+                {
+                    ((ComboBox)f.Controls.Find("comboBoxServiceKind", true)[0]).SelectedIndex = 0;
+                    Click(f, "buttonOK");
+                }), auth);
+            Assert.Equal(0, DbEntry.GetObject<CostInfo>(CK.K["Id"] == cost.Id).serviceKind);
+            Assert.Contains(DbEntry.From<OperRecord>().Where(WhereCondition.EmptyCondition).Select(), r => r.op.Contains("服务项目由 推拿 修改为 无"));
 
             Dialogs.Run(() => TestApp.Call(show, "ToolStripMenuItemDelete_Click", null, EventArgs.Empty));
             Assert.Empty(list.Items);

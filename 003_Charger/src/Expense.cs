@@ -72,10 +72,11 @@ namespace charger
                 ExpenseBLL_.AddRecord(new Expense(money, DateTime.Now.ToString(), TxbDescription.Text, ThisUserRight.UserName, isExpense));
                 InitializeListView();
             }
-            catch
+            catch (Exception ex)
             {
-                MessageBox.Show("金额必须是有效的数字");
+                MessageBox.Show(ex is FormatException ? "金额必须是有效的数字" : "操作失败 " + ex.Message);
                 TxbMoney.Focus();
+                return;
             }
             TxbDescription.Text = "";
             TxbMoney.Text = "";

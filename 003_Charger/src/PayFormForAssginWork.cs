@@ -356,7 +356,8 @@ namespace charger
                         sinfo.agio = temp;
 
                         sinfo.money = sk.price*nowNumber*(sinfo.agio/100);
-                        sinfo = plugsAdmin.CountMoney(sinfo);
+                        if (plugsAdmin != null)
+                            sinfo = plugsAdmin.CountMoney(sinfo);
                         #endregion
 
                         Expenditure thisExpenditure = new Expenditure();
@@ -373,15 +374,15 @@ namespace charger
                             thisExpenditure.Appraisal = 3;
                         else
                             thisExpenditure.Appraisal = 2;
+                        thisExpenditure.Cost = sinfo.money;
+                        thisExpenditure.realNum = sinfo.number;
                         if (thisExpenditure.money != sinfo.money)
                         {
                             thisExpenditure.isModify = true;
-                            thisExpenditure.Cost = sinfo.money;
                         }
                         if (thisExpenditure.number != sinfo.number)
                         {
                             thisExpenditure.isModify = true;
-                            thisExpenditure.realNum = sinfo.number;
                         }
                         expenditureList.Add(thisExpenditure);
                         money += thisExpenditure.money;
@@ -583,6 +584,7 @@ namespace charger
                     catch (Exception error)
                     {
                         System.Windows.Forms.MessageBox.Show("操作失败 " + error.Message);
+                        return;
                     }
                     try
                     {
@@ -623,7 +625,8 @@ namespace charger
                 data.cardNo = customer.cardNo;
                 data.customerName = customer.customerName;
                 data.costkind = 1;
-                data.CustomerKind = customerkindBll_.FindCustomerKindByKindId(customer.customerKindId).KindName;
+                CustomerKind kind = customerkindBll_.FindCustomerKindByKindId(customer.customerKindId);
+                data.CustomerKind = kind != null ? kind.KindName : "未知类型";
                 data.chargeInfo = new List<chargeInfoForPrint>();
                 data.Money = 0;
                 for (int i = 0; i < myListView.Items.Count; i++)
@@ -754,6 +757,7 @@ namespace charger
                                     catch (Exception e3)
                                     {
                                         MessageBox.Show("操作失败" + e3.Message);
+                                        return;
                                     }
                                     try
                                     {

@@ -193,7 +193,7 @@ namespace charger
                         {
                             if (listViewStaffSite.Items[i].Selected)
                             {
-                                refurbishStaffSite();
+                                buttonUp_Click(sender, e);
                                 if (i != 0)
                                 {
                                     listViewStaffSite.Items[i - 1].Selected = true;
@@ -211,7 +211,7 @@ namespace charger
                         {
                             if (listViewStaffSite.Items[i].Selected)
                             {
-                                refurbishStaffSite();
+                                buttonDown_Click(sender, e);
                                 if (i != listViewStaffSite.Items.Count - 1)
                                 {
                                     listViewStaffSite.Items[i + 1].Selected = true;
@@ -1517,6 +1517,10 @@ namespace charger
 
         private void tbAtLeaseCharge_TextChanged(object sender, EventArgs e)
         {
+            if (tbAtLeastCharge.Text == "")
+            {
+                return;
+            }
             try
             {
                 int.Parse(Communal.StringReplace(tbAtLeastCharge.Text));

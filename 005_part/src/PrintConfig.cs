@@ -57,19 +57,20 @@ namespace charger
             }
 
             XmlSerializer xs = new XmlSerializer(typeof(PrintConfig));
-            StreamReader sr = new StreamReader(file);
-            PrintConfig reVal = xs.Deserialize(sr) as PrintConfig;
-            sr.Close();
-            return reVal;
+            using (StreamReader sr = new StreamReader(file))
+            {
+                return xs.Deserialize(sr) as PrintConfig;
+            }
         }
 
         // SaveConfigFile
         public void SaveConfig(string file)
         {
             XmlSerializer xs = new XmlSerializer(typeof(PrintConfig));
-            StreamWriter sw = new StreamWriter(file);
-            xs.Serialize(sw, this);
-            sw.Close();
+            using (StreamWriter sw = new StreamWriter(file))
+            {
+                xs.Serialize(sw, this);
+            }
         }
     }
 

@@ -112,9 +112,9 @@ namespace charger
                                 OperRecord operrecord = new OperRecord(ThisUserRight.UserName, ClassName, Content, DateTime.Now);
                                 customerBLL_.DeleteCustomerByCardNo(CustomerListView.Items[i].SubItems[1].Text,operrecord);
                             }
-                            catch
+                            catch (Exception ex)
                             {
-                                MessageBox.Show("程序出现异常");
+                                MessageBox.Show("程序出现异常 " + ex.Message);
 
                             }
                             break;
@@ -300,14 +300,15 @@ namespace charger
             sfd.RestoreDirectory = true;
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                StreamWriter sw = new StreamWriter(sfd.FileName);
-                List<Customer> customerlist = new List<Customer>();
-                customerlist = customerBLL_.GetAllCustomer();
-                foreach (Customer a in customerlist)
+                using (StreamWriter sw = new StreamWriter(sfd.FileName))
                 {
-                    sw.WriteLine(a.customerName + " " + a.phone);
+                    List<Customer> customerlist = new List<Customer>();
+                    customerlist = customerBLL_.GetAllCustomer();
+                    foreach (Customer a in customerlist)
+                    {
+                        sw.WriteLine(a.customerName + " " + a.phone);
+                    }
                 }
-                sw.Close();
             }
         }
 
@@ -638,9 +639,9 @@ namespace charger
 
         public static double RoundDown(double number, int n)//保留N位小数
         {
-            double value = number * Math.Pow(10, n);
+            decimal value = (decimal)number * (decimal)Math.Pow(10, n);
 
-            return (int)value / Math.Pow(10, n);
+            return (double)(Math.Truncate(value) / (decimal)Math.Pow(10, n));
         }
 
     }

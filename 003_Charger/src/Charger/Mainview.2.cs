@@ -651,6 +651,7 @@ namespace charger
                             catch (Exception ex)
                             {
                                 MessageBox.Show("操作失败" + ex.Message);
+                                return;
                             }
 
                             foreach (PresentInfo tempPresent in theList)
@@ -702,6 +703,10 @@ namespace charger
                 string operinfo = "原卡号" + changeCard.getoldCardNo() + "更换新卡,新卡号为 " + changeCard.getnewCardNo();
                 OperRecord temp = new OperRecord(ThisUserRight.UserName, operType, operinfo, System.DateTime.Now);
                 CustomerKind temp1 = CustomerKindBLL_.FindCustomerKindByKindId(changeCard.customer.customerKindId);
+                if (temp1 == null)
+                {
+                    temp1 = new CustomerKind("未知类型", 100);
+                }
                 CostInfo costInfo = new CostInfo(changeCard.customer.customerName, changeCard.getnewCardNo(),temp1.KindName,temp1.agio , "换卡 原卡号" + changeCard.getoldCardNo(),
                     ThisUserRight.UserName, 0,
                 changeCard.customer.money, System.DateTime.Now, 0);
@@ -862,6 +867,7 @@ namespace charger
                             catch (Exception ex)
                             {
                                 MessageBox.Show("操作失败" + ex.Message);
+                                return;
                             }
                             try
                             {

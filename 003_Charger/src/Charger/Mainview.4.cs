@@ -164,6 +164,7 @@ namespace charger
             {
                 MessageBox.Show("操作失败 原因：" + ex.Message);
             }
+            form.Dispose();
             refreshAssginStateListview();
         }
 
@@ -254,6 +255,7 @@ namespace charger
                         MessageBox.Show("操作失败 原因：" + ex.Message);
                     }
                 }
+                form.Dispose();
             }
         }
     }

@@ -372,6 +372,7 @@ namespace charger
                         }
                     }
                 }
+                modifyform.Dispose();
 
             }
         }

@@ -101,10 +101,12 @@ namespace charger
             form.textBoxCardNo.Text = cardNo;
             if (form.ShowDialog() != DialogResult.OK)
             {
+                form.Dispose();
                 return;
             }
             Customer c = form.customer;
             PresentInfo p = form.presents[form.listViewPresent.SelectedIndices[0]];
+            form.Dispose();
             c.score -= p.score;
             string info = "卡号 " + c.cardNo + " 用积分 " + p.score + " 兑换 " + p.present + " 剩余积分 " + c.score;
             try

@@ -211,8 +211,10 @@ namespace charger
                         }
                         if (newCostRecord.serviceKind != oldRecord.serviceKind && oldRecord.serviceKind!=0)
                         {
-                            modifyRecord += " 服务项目由 " + ServiceKindBLL_.FindServiceKindById(oldRecord.serviceKind).serviceKindName
-                                + " 修改为 " + ServiceKindBLL_.FindServiceKindById(newCostRecord.serviceKind).serviceKindName;
+                            ServiceKind oldKind = ServiceKindBLL_.FindServiceKindById(oldRecord.serviceKind);
+                            ServiceKind newKind = ServiceKindBLL_.FindServiceKindById(newCostRecord.serviceKind);
+                            modifyRecord += " 服务项目由 " + (oldKind != null ? oldKind.serviceKindName : "无")
+                                + " 修改为 " + (newKind != null ? newKind.serviceKindName : "无");
                         }
                         if (newCostRecord.money != oldRecord.money)
                         {
@@ -266,6 +268,7 @@ namespace charger
 
                         tempAuth_ = new TempAuthForm("修改会员消费记录 "+modifyRecord);
                         tempAuth_.ShowDialog();
+                        tempAuth_.Dispose();
                         if (!tempAuth_.IsAllowed)
                         {
                             return;

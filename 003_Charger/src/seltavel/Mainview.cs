@@ -697,6 +697,11 @@ namespace charger
                     Environment.Exit(Environment.ExitCode);
                     Application.Exit();
                 }
+                if (systemset.IsUseCard && userBLL_.findUserByUserName(userName).cardNo != cardNo)
+                {
+                    MessageBox.Show("帐号,密码错误或者卡号不正确");
+                    return;
+                }
                 if (userName != systemset.LastUser && systemset.LastUser != "")
                 {
                     double income = 0;//收入
@@ -1147,6 +1152,7 @@ namespace charger
                 catch (Exception ex)
                 {
                     MessageBox.Show("操作失败" + ex.Message);
+                    return;
                 }
                 try
                 {

@@ -80,14 +80,14 @@ namespace countstaffPercent
             else
             {
                 XmlSerializer xs = new XmlSerializer(typeof(countPercentConfig));
-                StreamReader reader = new StreamReader(file);
                 XmlReaderSettings settings = new XmlReaderSettings();
                 settings.DtdProcessing = DtdProcessing.Prohibit;
                 settings.XmlResolver = null;
-                XmlReader xmlReader = XmlReader.Create(reader, settings);
-                result = (xs.Deserialize(xmlReader) as countPercentConfig);
-                xmlReader.Close();
-                reader.Close();
+                using (StreamReader reader = new StreamReader(file))
+                using (XmlReader xmlReader = XmlReader.Create(reader, settings))
+                {
+                    result = (xs.Deserialize(xmlReader) as countPercentConfig);
+                }
             }
             return result;
         }
@@ -95,9 +95,10 @@ namespace countstaffPercent
         public void SaveConfig(string file)
         {
             XmlSerializer xs = new XmlSerializer(typeof(countPercentConfig));
-            StreamWriter writer = new StreamWriter(file);
-            xs.Serialize(writer, this);
-            writer.Close();
+            using (StreamWriter writer = new StreamWriter(file))
+            {
+                xs.Serialize(writer, this);
+            }
         }
     }
 

@@ -38,6 +38,7 @@ namespace charger
             SystemSet systemSet = new SystemSet();
             charger.BLL.ServiceKindBLL serviceKindBLL = new charger.BLL.ServiceKindBLL();
             ServiceKind ser = null;
+            h = 0;
 
             if (staffWorkDetail != null && staffWorkDetail.Count != 0)
             {
@@ -190,6 +191,7 @@ namespace charger
             }
             ev.Graphics.DrawString(str, printFont, Brushes.Black, 0.0F, h);
             h += printFont.GetHeight(ev.Graphics);
+            printFont.Dispose();
         }
 
         private void printBigWordLine(string str, PrintPageEventArgs ev)
@@ -198,6 +200,7 @@ namespace charger
             int width1 = (int)(width / (printFont.Size));
             ev.Graphics.DrawString(str, printFont, Brushes.Black, 0.0F, h);
             h += printFont.GetHeight(ev.Graphics);
+            printFont.Dispose();
         }
 
         private void printLittleWordLine(string str, PrintPageEventArgs ev)
@@ -238,6 +241,7 @@ namespace charger
                     count = 0;
                 }
             }
+            printFont.Dispose();
         }
 
         public void printDetail(DataForPrint data)
@@ -245,6 +249,7 @@ namespace charger
             try
             {
                 record = data;
+                staffWorkDetail = null;
                 if (record.isMember)
                 {
                     charger.BLL.CustomerAdminBLL customerAdminBLL = new charger.BLL.CustomerAdminBLL();

@@ -370,6 +370,7 @@ namespace charger.BLL
                             {
                                 j.TimeEnd = j.TimeEnd.AddHours(number);
                             }
+                            staffStateDal_.ModifyStaffState(j);
                         }
                     }
                 }
@@ -407,6 +408,7 @@ namespace charger.BLL
                             {
                                 j.TimeEnd = j.TimeEnd.AddHours(number);
                             }
+                            staffStateDal_.ModifyStaffState(j);
                         }
                     }
                 }
@@ -615,6 +617,7 @@ namespace charger.BLL
                             {
                                 record[i].TimeStart = DateTime.Now;
                                 record[i].TimeEnd = DateTime.Now.AddHours(baseTime);
+                                staffStateDal_.ModifyStaffState(record[i]);
                             }
                         }
                         serviceState_.AddRecord(serviceState);

@@ -64,6 +64,7 @@ namespace charger
             {
                 AssignWorkRecordFindForm assignWFF = new AssignWorkRecordFindForm();
                 assignWFF.ShowDialog();
+                assignWFF.Dispose();
             }
             else
             {
@@ -102,6 +103,7 @@ namespace charger
             {
                 FindExpenseRecord findER = new FindExpenseRecord();
                 findER.ShowDialog();
+                findER.Dispose();
             }
             else
             {

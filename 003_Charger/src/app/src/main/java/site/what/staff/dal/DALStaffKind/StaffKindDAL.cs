@@ -37,7 +37,8 @@ namespace charger.DAL
 
         public string FindStaffKindNameByStaffKindId(long Id)
         {
-            return DbEntry.GetObject<StaffKind>(CK.K["Id"] == Id).staffKindName;
+            StaffKind staffKind = DbEntry.GetObject<StaffKind>(CK.K["Id"] == Id);
+            return staffKind != null ? staffKind.staffKindName : "";
         }
 
 
