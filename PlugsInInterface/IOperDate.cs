@@ -8,9 +8,4 @@ namespace PlugsInInterface
 
         int getPriority();
     }
-
-
-
-
-
 }
