@@ -8,14 +8,14 @@ namespace countstaffPercent
     {
         public List<StaffWorkInfo> countStaffPercentage(List<StaffWorkInfo> staffWorkInfo)
         {
-            foreach (StaffWorkInfo item1 in staffWorkInfo)
+            foreach (StaffWorkInfo staffWork in staffWorkInfo)
             {
                 countPercentConfig config = countPercentConfig.LoadConfig("percentconfig.xml");
 
                 #region 过滤无用类型
                 for (int j = 0; j < config.DataTypeList.Count; j++)
                 {
-                    if (item1.service != config.DataTypeList[j].ServiceName)
+                    if (staffWork.service != config.DataTypeList[j].ServiceName)
                     {
                         config.DataTypeList.RemoveAt(j);
                         j--;
@@ -23,20 +23,20 @@ namespace countstaffPercent
                 }
                 #endregion
 
-                dateTypeSort timeSort = new dateTypeSort();
-                config.DataTypeList.Sort(timeSort.Compare);
+                dataTypeSort numberSort = new dataTypeSort();
+                config.DataTypeList.Sort(numberSort.Compare);
 
                 #region 计算提成百分比
-                double calcalNumber = item1.assign + item1.noturn + item1.turn;
+                double totalNumber = staffWork.assign + staffWork.noturn + staffWork.turn;
 
 
                 for (int j = config.DataTypeList.Count - 1; j >= 0; j--)
                 {
-                    if (calcalNumber >= config.DataTypeList[j].Number)
+                    if (totalNumber >= config.DataTypeList[j].Number)
                     {
-                        item1.assignPercentage += config.DataTypeList[j].extended;
-                        item1.noturnPercentage += config.DataTypeList[j].extended;
-                        item1.turnPercentage += config.DataTypeList[j].extended;
+                        staffWork.assignPercentage += config.DataTypeList[j].extended;
+                        staffWork.noturnPercentage += config.DataTypeList[j].extended;
+                        staffWork.turnPercentage += config.DataTypeList[j].extended;
                         break;
                     }
                 }
@@ -88,7 +88,7 @@ namespace countstaffPercent
             }
         }
 
-        private class dateTypeSort : System.Collections.Generic.IComparer<countPercentConfigDataType>
+        private class dataTypeSort : IComparer<countPercentConfigDataType>
         {
             public int Compare(countPercentConfigDataType x, countPercentConfigDataType y)
             {

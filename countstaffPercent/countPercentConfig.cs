@@ -1,4 +1,4 @@
-using StaffPercentInterface;
+using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
@@ -7,7 +7,7 @@ namespace countstaffPercent
 {
     public class countPercentConfig
     {
-        private System.Collections.Generic.List<countPercentConfigDataType> dataTypeList;
+        private List<countPercentConfigDataType> dataTypeList;
 
         private string indexFileDir;
 
@@ -15,7 +15,7 @@ namespace countstaffPercent
 
         private int indexPeriod;
 
-        public System.Collections.Generic.List<countPercentConfigDataType> DataTypeList
+        public List<countPercentConfigDataType> DataTypeList
         {
             get
             {
@@ -65,17 +65,16 @@ namespace countstaffPercent
 
         public countPercentConfig()
         {
-            this.dataTypeList = new System.Collections.Generic.List<countPercentConfigDataType>();
+            this.dataTypeList = new List<countPercentConfigDataType>();
         }
 
         public static countPercentConfig LoadConfig(string file)
         {
-            countPercentConfig result;
-            if (!System.IO.File.Exists(file))
+            if (!File.Exists(file))
             {
                 countPercentConfig indexConfig = new countPercentConfig();
                 indexConfig.SaveConfig(file);
-                result = indexConfig;
+                return indexConfig;
             }
             else
             {
@@ -86,10 +85,9 @@ namespace countstaffPercent
                 using (StreamReader reader = new StreamReader(file))
                 using (XmlReader xmlReader = XmlReader.Create(reader, settings))
                 {
-                    result = (xs.Deserialize(xmlReader) as countPercentConfig);
+                    return xs.Deserialize(xmlReader) as countPercentConfig;
                 }
             }
-            return result;
         }
 
         public void SaveConfig(string file)
