@@ -87,7 +87,7 @@ namespace charger
         [XmlAttribute("firstLine")]
         public string firstLine { get; set; }
 
-        // 打印充电站名称
+        // 打印收银员
         [XmlAttribute("showCharger")]
         public bool showCharger { get; set; }
 
