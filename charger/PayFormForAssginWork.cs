@@ -257,9 +257,9 @@ namespace charger
                 lvItem.SubItems.Add(a.staffId + " " + StaffBLL_.FindStaffById(a.staffId).staffName);
                 lvItem.SubItems.Add(sk.serviceKindName);
                 string tempMode = "";
-                if (a.serviceMode == 1)
+                if (a.serviceMode == ServiceModeEnum.yuguan)
                     tempMode = "点钟";
-                else if (a.serviceMode == 2)
+                else if (a.serviceMode == ServiceModeEnum.geguan)
                     tempMode = "轮钟";
                 else
                     tempMode = "不排钟";
@@ -725,7 +725,7 @@ namespace charger
                                                 return;
                                             }
                                         }
-                                        #region 会输欧乃
+                                        #region 会员积分
                                         ScoreByChargeInfoStrategy scoreStrategy = new ScoreByChargeInfoStrategy();
                                         ChargeInfo scoreInfo = new ChargeInfo("Cost", money);
                                         double befscore = customer.score;
