@@ -112,8 +112,7 @@ namespace charger
         protected override bool ProcessCmdKey(ref Message m, Keys keyData)
         {
 
-            Keys keyCode = keyData;
-            switch (keyCode)
+            switch (keyData)
             {
                 case Keys.Escape:
                     this.Dispose();
