@@ -568,8 +568,7 @@ namespace charger
         private void initializeListviewStaffKind()
         {
             listViewStaffKind.Items.Clear();
-            List<StaffKind> result = new List<StaffKind>();
-            result = staffKindBLL_.GetAllStaffKind();
+            List<StaffKind> result = staffKindBLL_.GetAllStaffKind();
             foreach (var item in result)
             {
                 ListViewItem lvi = listViewStaffKind.Items.Add(item.Id.ToString());
@@ -632,8 +631,7 @@ namespace charger
         private void InitializeListviewStaff()
         {
             listViewStaff.Items.Clear();
-            List<Staff> result = new List<Staff>();
-            result = StaffBLL_.GetAllStaff();
+            List<Staff> result = StaffBLL_.GetAllStaff();
             foreach (var item in result)
             {
                 ListViewItem lvi = listViewStaff.Items.Add(item.staffId);
@@ -751,15 +749,15 @@ namespace charger
                 lvi.SubItems.Add(serviceKindBLL_.FindServiceKindById(item.serviceKindId).serviceKindName);
 
                 string mode = "";
-                if (item.mode == 1)
+                if (item.mode == ServiceModeEnum.yuguan)
                 {
                     mode = "点钟";
                 }
-                else if (item.mode == 2)
+                else if (item.mode == ServiceModeEnum.geguan)
                 {
                     mode = "轮钟";
                 }
-                else if (item.mode == 3)
+                else if (item.mode == ServiceModeEnum.nopaizhong)
                 {
                     mode = "不排钟";
                 }
@@ -1476,9 +1474,8 @@ namespace charger
             if (comboBoxstandardService.Text != "" && comboBoxstandardService.Text != "无")
             {
                 char[] delimiterChars = { ' ' };
-                string[] f = null;
-                f = comboBoxstandardService.Text.Split(delimiterChars, 2, StringSplitOptions.None);
-                SystemSet_.standardServiceId = int.Parse(f[0]);
+                string[] parts = comboBoxstandardService.Text.Split(delimiterChars, 2, StringSplitOptions.None);
+                SystemSet_.standardServiceId = int.Parse(parts[0]);
             }
             else
             {
