@@ -62,8 +62,8 @@ namespace charger
             record.ShowTime = pConfig.DataTypeList[0].showTime;
             record.lastLine = pConfig.DataTypeList[0].lastLine;
 
-            int x = (int)ev.PageBounds.Left;
-            int y = (int)ev.MarginBounds.Top;
+            int x = ev.PageBounds.Left;
+            int y = ev.MarginBounds.Top;
             width = (float)ev.PageBounds.Width;
             printBigWordLine("**************************", ev);
             printLine(" ", ev);
