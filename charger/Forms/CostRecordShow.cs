@@ -13,7 +13,7 @@ namespace charger
 	{
         ServiceKindBLL ServiceKindBLL_;
         CostRecordBLL CostRecordBLL_;
-        List<CostInfo> List;
+        List<CostInfo> records;
         OperRecordBLL OperRecordBLL_;
 
         private System.ComponentModel.IContainer components;
@@ -56,7 +56,7 @@ namespace charger
         /// </summary>
         public void SetByRecordList(List<CostInfo> recordList)
         {
-            List = recordList;
+            records = recordList;
             SetListview();
         }
 
@@ -72,7 +72,7 @@ namespace charger
 
 
 
-            foreach (CostInfo record in List)
+            foreach (CostInfo record in records)
             {
                 lisItem = listViewRecord.Items.Add(record.Id.ToString());
                 lisItem.SubItems.Add(record.customerName);
