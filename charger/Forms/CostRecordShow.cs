@@ -90,15 +90,15 @@ namespace charger
                 lisItem.SubItems.Add(record.Number.ToString());
                 lisItem.SubItems.Add(record.staffName);
                 sMode = null;
-                if (record.mode == 1)
+                if (record.mode == ServiceModeEnum.yuguan)
                 {
                     sMode = "点钟";
                 }
-                else if (record.mode == 2)
+                else if (record.mode == ServiceModeEnum.geguan)
                 {
                     sMode = "轮钟";
                 }
-                else if (record.mode == 3)
+                else if (record.mode == ServiceModeEnum.nopaizhong)
                 {
                     sMode = "不排钟";
                 }
@@ -236,27 +236,27 @@ namespace charger
                         {
                             oldMode = "";
                             newMode = "";
-                            if (oldRecord.mode == 1)
+                            if (oldRecord.mode == ServiceModeEnum.yuguan)
                             {
                                 oldMode = "点钟";
                             }
-                            else if (oldRecord.mode == 2)
+                            else if (oldRecord.mode == ServiceModeEnum.geguan)
                             {
                                 oldMode = "轮钟";
                             }
-                            else if (oldRecord.mode == 3)
+                            else if (oldRecord.mode == ServiceModeEnum.nopaizhong)
                             {
                                 oldMode = "不排钟";
                             }
-                            if (newCostRecord.mode == 1)
+                            if (newCostRecord.mode == ServiceModeEnum.yuguan)
                             {
                                 newMode = "点钟";
                             }
-                            else if (newCostRecord.mode == 2)
+                            else if (newCostRecord.mode == ServiceModeEnum.geguan)
                             {
                                 newMode = "轮钟";
                             }
-                            else if (newCostRecord.mode == 3)
+                            else if (newCostRecord.mode == ServiceModeEnum.nopaizhong)
                             {
                                 newMode = "不排钟";
                             }
@@ -297,15 +297,15 @@ namespace charger
                             lvi.SubItems[7].Text = newCostRecord.Number.ToString();
                             lvi.SubItems[8].Text = newCostRecord.staffName;
                             string sMode = null;
-                            if (newCostRecord.mode == 1)
+                            if (newCostRecord.mode == ServiceModeEnum.yuguan)
                             {
                                 sMode = "点钟";
                             }
-                            else if (newCostRecord.mode == 2)
+                            else if (newCostRecord.mode == ServiceModeEnum.geguan)
                             {
                                 sMode = "轮钟";
                             }
-                            else if (newCostRecord.mode == 3)
+                            else if (newCostRecord.mode == ServiceModeEnum.nopaizhong)
                             {
                                 sMode = "不排钟";
                             }

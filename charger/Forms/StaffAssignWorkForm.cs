@@ -42,7 +42,7 @@ namespace charger
             List<StaffState> l = StaffAssignWork_.getallStaffState();
             foreach (StaffState c in l)
             {
-                if (c.state == 2)
+                if (c.state == StaffStateEnum.rest)
                 {
                     comboBoxStaff.Items.Add(c.StaffId + " " + c.StaffName);
                 }
@@ -64,19 +64,19 @@ namespace charger
                         item.SubItems.Add(c.number.ToString());
                     }
                     string mode = "";
-                    if (c.serviceMode == 2)
+                    if (c.serviceMode == ServiceModeEnum.geguan)
                     {
                         mode = "轮钟";
                     }
-                    else if (c.serviceMode == 1)
+                    else if (c.serviceMode == ServiceModeEnum.yuguan)
                     {
                         mode = "点钟";
                     }
-                    else if (c.serviceMode == 4)
+                    else if (c.serviceMode == ServiceModeEnum.chazhong)
                     {
                         mode = "插钟";
                     }
-                    else if (c.serviceMode == 3)
+                    else if (c.serviceMode == ServiceModeEnum.nopaizhong)
                     {
                         mode = "不排钟";
                     }
@@ -193,22 +193,22 @@ namespace charger
             {
                 if (comboBoxServiceMode.Text == "轮钟")
                 {
-                    mode = 2;
+                    mode = ServiceModeEnum.geguan;
                     StaffAssignWork_.Turn(staffid, service_.FindServiceKindByName(comboBoxServiceKind.Text).Id, num);
                 }
                 else if (comboBoxServiceMode.Text == "点钟")
                 {
-                    mode = 1;
+                    mode = ServiceModeEnum.yuguan;
                     StaffAssignWork_.Assign(staffid, service_.FindServiceKindByName(comboBoxServiceKind.Text).Id, num);
                 }
                 else if (comboBoxServiceMode.Text == "插钟")
                 {
-                    mode = 4;
+                    mode = ServiceModeEnum.chazhong;
                     StaffAssignWork_.Insert(staffid, service_.FindServiceKindByName(comboBoxServiceKind.Text).Id, num);
                 }
                 else
                 {
-                    mode = 3;
+                    mode = ServiceModeEnum.nopaizhong;
                     StaffAssignWork_.NoTurn(staffid, service_.FindServiceKindByName(comboBoxServiceKind.Text).Id, num);
                 }
                 stafflist.Add(new Staffwork(staffid, staffname, service_.FindServiceKindByName(comboBoxServiceKind.Text).Id, num,
