@@ -132,8 +132,7 @@ namespace charger
         protected override bool ProcessCmdKey(ref Message m, Keys keyData)
         {
 
-            Keys keyCode = (keyData);
-            if (keyCode == (Keys.Escape))
+            if (keyData == Keys.Escape)
             {
                 this.Dispose();
                 return true;

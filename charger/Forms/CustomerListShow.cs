@@ -396,7 +396,7 @@ namespace charger
                     this.Dispose();
                     return true;
             }
-            m.WParam = (IntPtr)(int)keyData;
+            m.WParam = (IntPtr)keyData;
             return base.ProcessCmdKey(ref m, keyData);
         }
 
