@@ -141,30 +141,29 @@ namespace charger
 
         private string StringReplace(string str)
         {
-            string str2 = "０１２３４５６７８９ａｂｃｄｅｆｇｈｉｊｋｌｍｎｏｐｑｒｓｔｕｖｗｘｙｚＡＢＣＤＥＦＧＨＩＪＫＬＭＮＯＰＱＲＳＴＵＶＷＸＹＺ－。．";
-            string str3 = "0123456789abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ-..";
+            string quanjiao = "０１２３４５６７８９ａｂｃｄｅｆｇｈｉｊｋｌｍｎｏｐｑｒｓｔｕｖｗｘｙｚＡＢＣＤＥＦＧＨＩＪＫＬＭＮＯＰＱＲＳＴＵＶＷＸＹＺ－。．";
+            string banjiao = "0123456789abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ-..";
             if (str == "")
             {
                 return str;
             }
-            string str4 = str;
-            str4 = str4.Trim();
-            char[] chArray = str4.ToCharArray();
-            char[] chArray2 = new char[str4.Length];
-            for (int i = 0; i < chArray.Length; i++)
+            string text = str.Trim();
+            char[] chars = text.ToCharArray();
+            char[] result = new char[text.Length];
+            for (int i = 0; i < chars.Length; i++)
             {
-                char c = chArray[i];
-                int index = str2.IndexOf(c);
+                char c = chars[i];
+                int index = quanjiao.IndexOf(c);
                 if (index >= 0)
                 {
-                    chArray2[i] = str3[index];
+                    result[i] = banjiao[index];
                 }
                 else
                 {
-                    chArray2[i] = chArray[i];
+                    result[i] = chars[i];
                 }
             }
-            return new string(chArray2);
+            return new string(result);
         }
 
         public TimeOutSetDataType GetDate()
