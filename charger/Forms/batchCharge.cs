@@ -100,19 +100,19 @@ namespace charger
                         string text = "收费 " + form.GetMoney().ToString() + "元 账户余额为 " + form.customer.money.ToString() + "元";
                         SystemSet set = new SystemSet();
                         ServiceKind kind = this.ServiceKindBLL_.FindServiceKindById(set.standardServiceId);
-                        charger.CustomerKind current = this.CustomerKindBLL_.FindCustomerKindByKindId(form.customer.customerKindId);
+                        charger.CustomerKind customerKind = this.CustomerKindBLL_.FindCustomerKindByKindId(form.customer.customerKindId);
                         if (kind != null)
                         {
-                            string str2;
-                            if (current != null)
+                            string standardNumber;
+                            if (customerKind != null)
                             {
-                                str2 = ((int)((form.customer.money * 2.0) / (kind.price * (((double)current.agio) / 100.0))) / 2.0).ToString();
+                                standardNumber = ((int)((form.customer.money * 2.0) / (kind.price * (customerKind.agio / 100.0))) / 2.0).ToString();
                             }
                             else
                             {
-                                str2 = ((int)((form.customer.money * 2.0) / kind.price) / 2.0).ToString();
+                                standardNumber = ((int)((form.customer.money * 2.0) / kind.price) / 2.0).ToString();
                             }
-                            text = text + "折合标准钟数 " + str2;
+                            text = text + "折合标准钟数 " + standardNumber;
                         }
                         this.CardNo.Add(form.customer.cardNo);
                         MessageBox.Show(text);
