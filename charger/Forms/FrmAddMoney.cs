@@ -74,13 +74,13 @@ namespace charger
         private void CardNoTextBox_Enter(object sender, EventArgs e)
         {
             this.infoToolTip.ToolTipTitle = "输入卡号";
-            this.infoToolTip.Show("输入卡号或者刷卡", (IWin32Window)this.CardNoTextBox, CardNoTextBox.Width, CardNoTextBox.Height, 3000);
+            this.infoToolTip.Show("输入卡号或者刷卡", this.CardNoTextBox, CardNoTextBox.Width, CardNoTextBox.Height, 3000);
         }
 
         private void PayMoneyTextBox_Enter(object sender, EventArgs e)
         {
             this.infoToolTip.ToolTipTitle = "输入金额";
-            this.infoToolTip.Show("输入金额", (IWin32Window)this.PayMoneyTextBox, PayMoneyTextBox.Width, PayMoneyTextBox.Height, 3000);
+            this.infoToolTip.Show("输入金额", this.PayMoneyTextBox, PayMoneyTextBox.Width, PayMoneyTextBox.Height, 3000);
         }
 
         private void buttonAccept_Click(object sender, EventArgs e)
