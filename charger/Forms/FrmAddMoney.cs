@@ -113,21 +113,21 @@ namespace charger
 
                 if (customer != null)
                 {
-                    double m = customer.money;
-                    double p = getPayMoney();
-                    double present = MoneyByPayMoney.getMoneyByPayMoney(p, this.customer.customerKindId)-p;
+                    double balance = customer.money;
+                    double payMoney = getPayMoney();
+                    double present = MoneyByPayMoney.getMoneyByPayMoney(payMoney, this.customer.customerKindId)-payMoney;
                     SystemSet system = new SystemSet();
-                    if (p < system.AtLeastCharge)
+                    if (payMoney < system.AtLeastCharge)
                     {
                         MessageBox.Show("充值金额不能少于最低充值金额，最低金额为" + system.AtLeastCharge.ToString()+"元");
                         this.DialogResult = DialogResult.None;
                         return;
                     }
-                    double f=m+p+present;
-                    string addMoneyInfo = "卡上现有余额 " + m.ToString()
-                        + " 充值 " + p.ToString()
+                    double newBalance=balance+payMoney+present;
+                    string addMoneyInfo = "卡上现有余额 " + balance.ToString()
+                        + " 充值 " + payMoney.ToString()
                         + " 赠送 " + present.ToString()
-                        + " 卡上余额将为 " + f.ToString();
+                        + " 卡上余额将为 " + newBalance.ToString();
 
                     ServiceKind kind = ServiceKindBLL_.FindServiceKindById(system.standardServiceId);
                     CustomerKind customerKind = CustomerKindBLL_.FindCustomerKindByKindId(customer.customerKindId);
@@ -137,18 +137,18 @@ namespace charger
                         string standardNumber;
                         if (customerKind == null)
                         {
-                            standardNumber = ((int)(f * 2.0 / kind.price) / 2.0).ToString();
+                            standardNumber = ((int)(newBalance * 2.0 / kind.price) / 2.0).ToString();
                         }
                         else
                         {
-                            standardNumber = ((int)(f * 2.0 / (kind.price * (customerKind.agio / 100.0))) / 2.0).ToString();
+                            standardNumber = ((int)(newBalance * 2.0 / (kind.price * (customerKind.agio / 100.0))) / 2.0).ToString();
                         }
                         addMoneyInfo += "折合标准钟数 " + standardNumber + " ";
                     }
 
                     if (system.isUseUsefulTime)
                     {
-                        addMoneyInfo += " 有效期将增加 " + MoneyByPayMoney.getTimeByPayMoney(p, this.customer.customerKindId) + " 天";
+                        addMoneyInfo += " 有效期将增加 " + MoneyByPayMoney.getTimeByPayMoney(payMoney, this.customer.customerKindId) + " 天";
                     }
                     if (MessageBox.Show(addMoneyInfo, "确认充值？", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                     {
