@@ -28,10 +28,10 @@ namespace charger
 
         private void StaffAssignWorkForm_Load(object sender, EventArgs e)
         {
-            List<ServiceKind> s = service_.GetAllServiceKind();
-            foreach (ServiceKind f in s)
+            List<ServiceKind> serviceKinds = service_.GetAllServiceKind();
+            foreach (ServiceKind kind in serviceKinds)
             {
-                comboBoxServiceKind.Items.Add(f.serviceKindName);
+                comboBoxServiceKind.Items.Add(kind.serviceKindName);
             }
             InitializeStaff();
         }
@@ -39,44 +39,44 @@ namespace charger
         private void InitializeStaff()
         {
             comboBoxStaff.Items.Clear();
-            List<StaffState> l = StaffAssignWork_.getallStaffState();
-            foreach (StaffState c in l)
+            List<StaffState> staffStates = StaffAssignWork_.getallStaffState();
+            foreach (StaffState staffState in staffStates)
             {
-                if (c.state == StaffStateEnum.rest)
+                if (staffState.state == StaffStateEnum.rest)
                 {
-                    comboBoxStaff.Items.Add(c.StaffId + " " + c.StaffName);
+                    comboBoxStaff.Items.Add(staffState.StaffId + " " + staffState.StaffName);
                 }
             }
             listView.Items.Clear();
-            foreach (Staffwork c in stafflist)
+            foreach (Staffwork staffWork in stafflist)
             {
-                if (c.isWork)
+                if (staffWork.isWork)
                 {
-                    ListViewItem item = listView.Items.Add(c.staffId);
-                    item.SubItems.Add(c.staffName);
-                    item.SubItems.Add(service_.FindServiceKindById(c.serviceId).serviceKindName);
-                    if (c.number == 0)
+                    ListViewItem item = listView.Items.Add(staffWork.staffId);
+                    item.SubItems.Add(staffWork.staffName);
+                    item.SubItems.Add(service_.FindServiceKindById(staffWork.serviceId).serviceKindName);
+                    if (staffWork.number == 0)
                     {
                         item.SubItems.Add("");
                     }
                     else
                     {
-                        item.SubItems.Add(c.number.ToString());
+                        item.SubItems.Add(staffWork.number.ToString());
                     }
                     string mode = "";
-                    if (c.serviceMode == ServiceModeEnum.geguan)
+                    if (staffWork.serviceMode == ServiceModeEnum.geguan)
                     {
                         mode = "轮钟";
                     }
-                    else if (c.serviceMode == ServiceModeEnum.yuguan)
+                    else if (staffWork.serviceMode == ServiceModeEnum.yuguan)
                     {
                         mode = "点钟";
                     }
-                    else if (c.serviceMode == ServiceModeEnum.chazhong)
+                    else if (staffWork.serviceMode == ServiceModeEnum.chazhong)
                     {
                         mode = "插钟";
                     }
-                    else if (c.serviceMode == ServiceModeEnum.nopaizhong)
+                    else if (staffWork.serviceMode == ServiceModeEnum.nopaizhong)
                     {
                         mode = "不排钟";
                     }
@@ -184,8 +184,7 @@ namespace charger
                 return;
             }
             char[] splitter = { ' ' };
-            string[] split = null;
-            split = comboBoxStaff.Text.Split(splitter, 2);
+            string[] split = comboBoxStaff.Text.Split(splitter, 2);
             string staffid = split[0].ToString();
             string staffname = split[1].ToString();
             int mode = 0;
@@ -214,9 +213,9 @@ namespace charger
                 stafflist.Add(new Staffwork(staffid, staffname, service_.FindServiceKindByName(comboBoxServiceKind.Text).Id, num,
                     mode, true));
 
-                StreamWriter ss = new StreamWriter(WorkPath.path+"\\temp.tmp", true);
-                ss.WriteLine(staffid);
-                ss.Close();
+                StreamWriter writer = new StreamWriter(WorkPath.path+"\\temp.tmp", true);
+                writer.WriteLine(staffid);
+                writer.Close();
          
             }
             catch (Exception ex)
@@ -226,11 +225,11 @@ namespace charger
             }
             if (comboBoxServiceMode.Text == "轮钟")
             {
-                string staffid1 = StaffAssignWork_.FindNextStaff(service_.FindServiceKindByName(comboBoxServiceKind.Text).Id, stafflist);
-                if (staffid1 != "")
+                string nextStaffid = StaffAssignWork_.FindNextStaff(service_.FindServiceKindByName(comboBoxServiceKind.Text).Id, stafflist);
+                if (nextStaffid != "")
                 {
                     comboBoxStaff.DropDownStyle = ComboBoxStyle.Simple;
-                    comboBoxStaff.Text = staffid1 + " " + staffBLL_.FindStaffById(staffid1).staffName;
+                    comboBoxStaff.Text = nextStaffid + " " + staffBLL_.FindStaffById(nextStaffid).staffName;
                     comboBoxStaff.Enabled = false;
                 }
                 else
