@@ -178,7 +178,6 @@ namespace charger
             sys.saveSystemset();
         }
 
-        #region 对话框
         private void ToolStripMenuItemtimeOut_Click(object sender, EventArgs e)
         {
             if (listViewTimeOut.SelectedItems.Count == 1)
@@ -225,7 +224,6 @@ namespace charger
 
             }
         }
-        #endregion
 
         private void buttonAddTimeSale_Click(object sender, EventArgs e)
         {
