@@ -13,7 +13,7 @@ namespace charger
 	{
         ServiceKindBLL ServiceKindBLL_;
         CostRecordBLL CostRecordBLL_;
-        List<CostInfo> List;
+        List<CostInfo> records;
         OperRecordBLL OperRecordBLL_;
 
         private System.ComponentModel.IContainer components;
@@ -56,7 +56,7 @@ namespace charger
         /// </summary>
         public void SetByRecordList(List<CostInfo> recordList)
         {
-            List = recordList;
+            records = recordList;
             SetListview();
         }
 
@@ -72,7 +72,7 @@ namespace charger
 
 
 
-            foreach (CostInfo record in List)
+            foreach (CostInfo record in records)
             {
                 lisItem = listViewRecord.Items.Add(record.Id.ToString());
                 lisItem.SubItems.Add(record.customerName);
@@ -90,15 +90,15 @@ namespace charger
                 lisItem.SubItems.Add(record.Number.ToString());
                 lisItem.SubItems.Add(record.staffName);
                 sMode = null;
-                if (record.mode == 1)
+                if (record.mode == ServiceModeEnum.yuguan)
                 {
                     sMode = "点钟";
                 }
-                else if (record.mode == 2)
+                else if (record.mode == ServiceModeEnum.geguan)
                 {
                     sMode = "轮钟";
                 }
-                else if (record.mode == 3)
+                else if (record.mode == ServiceModeEnum.nopaizhong)
                 {
                     sMode = "不排钟";
                 }
@@ -132,8 +132,7 @@ namespace charger
         protected override bool ProcessCmdKey(ref Message m, Keys keyData)
         {
 
-            Keys keyCode = (keyData);
-            if (keyCode == (Keys.Escape))
+            if (keyData == Keys.Escape)
             {
                 this.Dispose();
                 return true;
@@ -236,27 +235,27 @@ namespace charger
                         {
                             oldMode = "";
                             newMode = "";
-                            if (oldRecord.mode == 1)
+                            if (oldRecord.mode == ServiceModeEnum.yuguan)
                             {
                                 oldMode = "点钟";
                             }
-                            else if (oldRecord.mode == 2)
+                            else if (oldRecord.mode == ServiceModeEnum.geguan)
                             {
                                 oldMode = "轮钟";
                             }
-                            else if (oldRecord.mode == 3)
+                            else if (oldRecord.mode == ServiceModeEnum.nopaizhong)
                             {
                                 oldMode = "不排钟";
                             }
-                            if (newCostRecord.mode == 1)
+                            if (newCostRecord.mode == ServiceModeEnum.yuguan)
                             {
                                 newMode = "点钟";
                             }
-                            else if (newCostRecord.mode == 2)
+                            else if (newCostRecord.mode == ServiceModeEnum.geguan)
                             {
                                 newMode = "轮钟";
                             }
-                            else if (newCostRecord.mode == 3)
+                            else if (newCostRecord.mode == ServiceModeEnum.nopaizhong)
                             {
                                 newMode = "不排钟";
                             }
@@ -297,15 +296,15 @@ namespace charger
                             lvi.SubItems[7].Text = newCostRecord.Number.ToString();
                             lvi.SubItems[8].Text = newCostRecord.staffName;
                             string sMode = null;
-                            if (newCostRecord.mode == 1)
+                            if (newCostRecord.mode == ServiceModeEnum.yuguan)
                             {
                                 sMode = "点钟";
                             }
-                            else if (newCostRecord.mode == 2)
+                            else if (newCostRecord.mode == ServiceModeEnum.geguan)
                             {
                                 sMode = "轮钟";
                             }
-                            else if (newCostRecord.mode == 3)
+                            else if (newCostRecord.mode == ServiceModeEnum.nopaizhong)
                             {
                                 sMode = "不排钟";
                             }
