@@ -11,8 +11,7 @@ namespace charger
         /// </summary>
        public static List<TimeOutSetDataType> getConfig() 
         {
-            List<TimeOutSetDataType> list = DbEntry.From<TimeOutSetDataType>().Where(WhereCondition.EmptyCondition).Select();
-            return list;
+            return DbEntry.From<TimeOutSetDataType>().Where(WhereCondition.EmptyCondition).Select();
         }
         public static void saveConfig(List<TimeOutSetDataType> list) 
         {

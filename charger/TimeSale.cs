@@ -40,7 +40,6 @@ namespace charger
         {
             List<timeSaleConfigDataType> timeConfigList = timeSaleConfig.getConfig();
             if (timeConfigList == null) return s;
-            DateTime curr = DateTime.Now;
             foreach (timeSaleConfigDataType config in timeConfigList)
             {
                 if (s.ServiceName == config.serviceName && s.TimeFrom.TimeOfDay >= config.start.TimeOfDay && s.TimeTo.TimeOfDay <= config.end.TimeOfDay)

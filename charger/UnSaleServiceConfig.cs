@@ -8,8 +8,7 @@ namespace charger
 
         public static List<UnSaleServiceDataType> getConfig()
         {
-            List<UnSaleServiceDataType> list = DbEntry.From<UnSaleServiceDataType>().Where(WhereCondition.EmptyCondition).Select();
-            return list;
+            return DbEntry.From<UnSaleServiceDataType>().Where(WhereCondition.EmptyCondition).Select();
         }
 
         public static void saveConfig(List<UnSaleServiceDataType> list)

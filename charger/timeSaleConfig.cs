@@ -9,8 +9,7 @@ namespace charger
         public static List<timeSaleConfigDataType> getConfig()
         {
 
-            List<timeSaleConfigDataType> list = DbEntry.From<timeSaleConfigDataType>().Where(WhereCondition.EmptyCondition).Select();
-            return list;
+            return DbEntry.From<timeSaleConfigDataType>().Where(WhereCondition.EmptyCondition).Select();
         }
 
         public static void saveConfig(List<timeSaleConfigDataType> list)

@@ -150,8 +150,7 @@ namespace charger.BLL
         /// <param name="op"></param>
         public void ChangeCardNo(string oldCardNo, string newCardNo, CostInfo cost, OperRecord op)
         {
-            List<Customer> customerList = new List<Customer>();
-            customerList = Customer_.FindCustomerByCardNo(newCardNo);
+            List<Customer> customerList = Customer_.FindCustomerByCardNo(newCardNo);
             if (customerList.Count == 0)
             {
                 DbEntry.UsingTransaction(delegate()

@@ -79,9 +79,7 @@ namespace charger.BLL
 
         bool checkStaffCanWork(String staffId, long serviceId)
         {
-            bool returnValue = false;
-            returnValue = staffPercentage_.CanDoTheService(staffId, serviceId);
-            return returnValue;
+            return staffPercentage_.CanDoTheService(staffId, serviceId);
         }
 
         public String FindNextStaff(long serviceId, List<Staffwork> staffworkList)
@@ -340,8 +338,7 @@ namespace charger.BLL
 
         public void AddNumberForSerial(int Serial, double number)
         {
-            List<ServiceState> list = new List<ServiceState>();
-            list = serviceState_.GetAllRecordForSerial(Serial);
+            List<ServiceState> list = serviceState_.GetAllRecordForSerial(Serial);
             foreach (ServiceState i in list)
             {
                 if (i.isEnd == false)
@@ -378,8 +375,7 @@ namespace charger.BLL
         }
         public void AddNumberForRecord(int recordId, double number)
         {
-            List<ServiceState> list = new List<ServiceState>();
-            list = serviceState_.GetAllRecordForRecord(recordId);
+            List<ServiceState> list = serviceState_.GetAllRecordForRecord(recordId);
             foreach (ServiceState i in list)
             {
                 if (i.isEnd == false)

@@ -27,9 +27,7 @@ namespace charger.BLL
         }
         public List<StaffKind> GetAllStaffKind()
         {
-            List<StaffKind> staffKindList = new List<StaffKind>();
-            staffKindList = staffKindDAL_.GetAllStaffKind();
-            return staffKindList;
+            return staffKindDAL_.GetAllStaffKind();
         }
         public string FindStaffKindNameByStaffKindId(long Id)
         {

@@ -29,9 +29,7 @@ namespace charger.DAL
 
         public List<StaffKind> GetAllStaffKind()
         {
-            List<StaffKind> StaffKindList = DbEntry.From<StaffKind>().Where(WhereCondition.EmptyCondition).Select();
-
-            return StaffKindList;
+            return DbEntry.From<StaffKind>().Where(WhereCondition.EmptyCondition).Select();
         }
 
 

@@ -25,9 +25,7 @@ namespace charger.DAL
 
                    public List<StaffState> getAllRecord()
                    {
-                       List<StaffState> staffsStates = new List<StaffState>();
-                       staffsStates = DbEntry.From<StaffState>().Where(WhereCondition.EmptyCondition).OrderBy("Id").Select();
-                       return staffsStates;
+                       return DbEntry.From<StaffState>().Where(WhereCondition.EmptyCondition).OrderBy("Id").Select();
                    }
 
                    public long findRecordIdByStaffIdAndIsshadow(string staffId, bool isShadow)
