@@ -87,7 +87,7 @@ namespace charger.BLL
             List<StaffState> staffList = staffStateDal_.getAllRecord();
             for (int i = 0; i < staffList.Count; i++)
             {
-                if (checkStaffCanWork(staffList[i].StaffId, serviceId) && staffList[i].state == 2)
+                if (checkStaffCanWork(staffList[i].StaffId, serviceId) && staffList[i].state == StaffStateEnum.rest)
                 {
                     if (staffList[i].isAppointment && MessageBox.Show("该员工有预约：" + staffList[i].appointmentTime.ToString() + staffList[i].appointment,
                         "是否上钟", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
@@ -103,7 +103,7 @@ namespace charger.BLL
 
                         if (j == staffworkList.Count)
                         {
-                            staffworkList.Add(new Staffwork(staffList[i].StaffId, staffList[i].StaffName, serviceId, 0, 2, false));
+                            staffworkList.Add(new Staffwork(staffList[i].StaffId, staffList[i].StaffName, serviceId, 0, ServiceModeEnum.geguan, false));
                             Turn(staffList[i].StaffId, serviceId, 0);
                             System.IO.File.AppendAllText(WorkPath.path + "\\temp.tmp", staffList[i].StaffId + Environment.NewLine);
                         }
@@ -597,9 +597,9 @@ namespace charger.BLL
                             baseTime = staff.number * (serviceKind_.FindServiceKindById(staff.serviceId).time / 60.0);
                         }
                         int seMode = 0;
-                        if (staff.serviceMode == 4)
+                        if (staff.serviceMode == ServiceModeEnum.chazhong)
                         {
-                            seMode = 2;
+                            seMode = ServiceModeEnum.geguan;
                         }
                         else
                         {
@@ -620,21 +620,21 @@ namespace charger.BLL
                         string OperType = "排钟";
                         string OperDesc = "";
                         string OperDesc2 = "员工 " + staff.staffId + " " + (staff_.FindStaffById(staff.staffId).staffName) + " ";
-                        if (staff.serviceMode == 2)
+                        if (staff.serviceMode == ServiceModeEnum.geguan)
                         {
                             OperDesc = "轮钟";
                         }
-                        else if (staff.serviceMode == 1)
+                        else if (staff.serviceMode == ServiceModeEnum.yuguan)
                         {
                             OperDesc = "点钟";
 
                         }
-                        else if (staff.serviceMode == 4)
+                        else if (staff.serviceMode == ServiceModeEnum.chazhong)
                         {
                             OperDesc = "插钟";
 
                         }
-                        else if (staff.serviceMode == 3)
+                        else if (staff.serviceMode == ServiceModeEnum.nopaizhong)
                         {
                             OperDesc = "不排钟";
 
