@@ -43,11 +43,11 @@ namespace charger
             if (s.chargerMode == 1)
             {              
                 LimitTime = 0;
-                foreach (TimeOutSetDataType MyTemp in LimitList)
+                foreach (TimeOutSetDataType config in LimitList)
                 {
-                    if (MyTemp.name == s.ServiceName)
+                    if (config.name == s.ServiceName)
                     {
-                        LimitTime = MyTemp.TimeOut;
+                        LimitTime = config.TimeOut;
                         s.number = (int)(s.Time / s.serviceTime);
                         if (s.Time - s.number * s.serviceTime > LimitTime)
                         {
@@ -60,11 +60,11 @@ namespace charger
             else
             { 
               LimitTime = 0;
-              foreach (TimeOutSetDataType MyTemp in LimitList)
+              foreach (TimeOutSetDataType config in LimitList)
               {
-                  if (MyTemp.name == s.ServiceName)
+                  if (config.name == s.ServiceName)
                   {
-                      LimitTime = MyTemp.TimeOut;
+                      LimitTime = config.TimeOut;
                       s.number = (int)(s.Time / 60);
                       if (s.Time - s.number * 60 > LimitTime)
                           s.number =s.number + 0.5;

@@ -11,9 +11,9 @@ namespace charger
         public bool GetValue(List<Param> paramList) {
             DbEntry.UsingTransaction(() =>
             {
-                foreach (Param _tmpp in paramList)
+                foreach (Param param in paramList)
                 {
-                    _tmpp.Value = DbEntry.GetObject<Param>(CK.K["ParamName"] == _tmpp.ParamName).Value;
+                    param.Value = DbEntry.GetObject<Param>(CK.K["ParamName"] == param.ParamName).Value;
                 }
             });
             return true;
@@ -36,10 +36,10 @@ namespace charger
             {
                 DbEntry.UsingTransaction(() =>
                 {
-                    foreach (Param _tmpp in paramList)
+                    foreach (Param param in paramList)
                     {
-                        Param pr = DbEntry.GetObject<Param>(CK.K["ParamName"] == _tmpp.ParamName);
-                        pr.Value = _tmpp.Value;
+                        Param pr = DbEntry.GetObject<Param>(CK.K["ParamName"] == param.ParamName);
+                        pr.Value = param.Value;
                         DbEntry.Save(pr);
                     }
                 });

@@ -43,10 +43,10 @@ namespace charger.DAL
         public long FindStaffKindIdByStaffName(string StaffKindName)
         {
             long staffKindId = -1;
-            StaffKind staffName = DbEntry.GetObject<StaffKind>(CK.K["staffKindName"] == StaffKindName);
-            if (staffName != null)
+            StaffKind staffKind = DbEntry.GetObject<StaffKind>(CK.K["staffKindName"] == StaffKindName);
+            if (staffKind != null)
             {
-                staffKindId = staffName.Id;
+                staffKindId = staffKind.Id;
             }
 
             return staffKindId;
