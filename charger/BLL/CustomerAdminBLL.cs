@@ -13,7 +13,7 @@ namespace charger.BLL
         // 数据访问层实例化
         ICustomer Customer_ = DalFactory.CreateCustomer();
         ICostRecord CostRecord_ = DalFactory.CreateCostRecord();
-        ICustomerKind customerDAL_ = DalFactory.CreateCustomerKind();
+        ICustomerKind customerKindDAL_ = DalFactory.CreateCustomerKind();
         IOperRecord OperRecord_ = DalFactory.CreateOperRecord();
         IUnRecordCharge UnRecordCharge_ = DalFactory.CreateUnRecordCharge();
 
@@ -55,11 +55,11 @@ namespace charger.BLL
         /// <summary>
         /// 根据客户名返回客户信息，若无该客户，返回null
         /// </summary>
-        /// <param name="cardNo"></param>
+        /// <param name="customerName"></param>
         /// <returns></returns>
-        public List<Customer> FindCustomerByName(string cardNo)
+        public List<Customer> FindCustomerByName(string customerName)
         {
-            return Customer_.FindCustomerByName(cardNo);
+            return Customer_.FindCustomerByName(customerName);
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace charger.BLL
         {
             DbEntry.UsingTransaction(delegate()
             {
-                CustomerKind cKind =customerDAL_.FindCustomerKindByKindId(customer.customerKindId);
+                CustomerKind cKind =customerKindDAL_.FindCustomerKindByKindId(customer.customerKindId);
                 string customerKindName = "";
                 double agio = 0;
 
