@@ -1,26 +1,26 @@
 namespace charger
 {
     /// <summary>
-    /// 支出银行分数计算类
+    /// 按充值或消费金额计算会员积分
     /// </summary>
     class ScoreByChargeInfoStrategy : ScoreStrategy
     {
         private SystemSet systemSet;
         /// <summary>
-        /// 支出银行分数计算
+        /// 读取积分设置
         /// </summary>
         public ScoreByChargeInfoStrategy()
         {
             systemSet = new SystemSet();
         }
         /// <summary>
-        /// 支出银行分数计算
+        /// 按充值或消费金额计算积分
         /// </summary>
-        /// <param name="ci">ci</param>
-        /// <returns>分数为0.或者 值</returns>
+        /// <param name="ci">操作（"AddMoney" 充值，"Cost" 消费）与金额</param>
+        /// <returns>积分；未开启该项积分时为 0</returns>
         public double GetScore(ChargeInfo ci)
         {
-            if (ci.operation == "AddMoney")                 //锁钞机
+            if (ci.operation == "AddMoney")                 //充值
             {
                 if (systemSet.AddMoneyScore)
                 {
@@ -28,7 +28,7 @@ namespace charger
                 }
                 return 0;
             }
-            else if (ci.operation == "Cost")                //补机出钞
+            else if (ci.operation == "Cost")                //消费
             {
                 if (systemSet.CostScore)
                 {

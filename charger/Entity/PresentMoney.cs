@@ -6,10 +6,10 @@ namespace charger
     public class PresentMoney:DbObject
     {
         //这里的元素定义必须为公共的变量
-        public double reachMoney;           //存入比例大小（如比例为0.01，则存入一万返回100）
-        public double presentMoney;          //返回比例大小（如比例为0.1，则存入1000返回100）
-        public double usefulDay;             //有效存钱时间（若超过这个存钱的时间则返回0）
-        public long customerKindId;          //员工卡种类(3代表员工卡）
+        public double reachMoney;           //每充满此金额
+        public double presentMoney;          //赠送此金额
+        public double usefulDay;             //并赠送此有效天数
+        public long customerKindId;          //适用的客户类型 Id
 
         public PresentMoney() { }       //真的不能去掉，原来的Lephone的Model要用这个
 
