@@ -11,7 +11,7 @@ namespace charger.BLL
         }
         public void AddStaffKind(StaffKind staffKind)
         {
-            if (staffKindDAL_.FindStaffKindIdByStaffName(staffKind.staffKindName) != -1)
+            if (staffKindDAL_.FindStaffKindIdByStaffKindName(staffKind.staffKindName) != -1)
             {
                 throw new Exception("员工类型名不能重复");
             }
@@ -33,9 +33,9 @@ namespace charger.BLL
         {
             return staffKindDAL_.FindStaffKindNameByStaffKindId(Id);
         }
-        public long FindStaffKindIdByStaffName(string StaffKindName)
+        public long FindStaffKindIdByStaffKindName(string StaffKindName)
         {
-            return staffKindDAL_.FindStaffKindIdByStaffName(StaffKindName);
+            return staffKindDAL_.FindStaffKindIdByStaffKindName(StaffKindName);
         }
     }
 }

@@ -10,6 +10,6 @@ namespace charger.DAL
         void ModifyStaffKind(StaffKind staffKind);
         List<StaffKind> GetAllStaffKind();
         string FindStaffKindNameByStaffKindId(long Id);
-        long FindStaffKindIdByStaffName(string StaffKindName);
+        long FindStaffKindIdByStaffKindName(string StaffKindName);
     }
 }

@@ -40,7 +40,7 @@ namespace charger.DAL
         }
 
 
-        public long FindStaffKindIdByStaffName(string StaffKindName)
+        public long FindStaffKindIdByStaffKindName(string StaffKindName)
         {
             long staffKindId = -1;
             StaffKind staffKind = DbEntry.GetObject<StaffKind>(CK.K["staffKindName"] == StaffKindName);
