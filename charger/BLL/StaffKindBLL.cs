@@ -11,7 +11,7 @@ namespace charger.BLL
         }
         public void AddStaffKind(StaffKind staffKind)
         {
-            if (staffKindDAL_.FindStaffKindIdByStaffName(staffKind.staffKindName) != -1)
+            if (staffKindDAL_.FindStaffKindIdByStaffKindName(staffKind.staffKindName) != -1)
             {
                 throw new Exception("员工类型名不能重复");
             }
@@ -27,17 +27,15 @@ namespace charger.BLL
         }
         public List<StaffKind> GetAllStaffKind()
         {
-            List<StaffKind> staffKindList = new List<StaffKind>();
-            staffKindList = staffKindDAL_.GetAllStaffKind();
-            return staffKindList;
+            return staffKindDAL_.GetAllStaffKind();
         }
         public string FindStaffKindNameByStaffKindId(long Id)
         {
             return staffKindDAL_.FindStaffKindNameByStaffKindId(Id);
         }
-        public long FindStaffKindIdByStaffName(string StaffKindName)
+        public long FindStaffKindIdByStaffKindName(string StaffKindName)
         {
-            return staffKindDAL_.FindStaffKindIdByStaffName(StaffKindName);
+            return staffKindDAL_.FindStaffKindIdByStaffKindName(StaffKindName);
         }
     }
 }

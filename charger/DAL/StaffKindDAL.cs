@@ -29,9 +29,7 @@ namespace charger.DAL
 
         public List<StaffKind> GetAllStaffKind()
         {
-            List<StaffKind> StaffKindList = DbEntry.From<StaffKind>().Where(WhereCondition.EmptyCondition).Select();
-
-            return StaffKindList;
+            return DbEntry.From<StaffKind>().Where(WhereCondition.EmptyCondition).Select();
         }
 
 
@@ -42,13 +40,13 @@ namespace charger.DAL
         }
 
 
-        public long FindStaffKindIdByStaffName(string StaffKindName)
+        public long FindStaffKindIdByStaffKindName(string StaffKindName)
         {
             long staffKindId = -1;
-            StaffKind staffName = DbEntry.GetObject<StaffKind>(CK.K["staffKindName"] == StaffKindName);
-            if (staffName != null)
+            StaffKind staffKind = DbEntry.GetObject<StaffKind>(CK.K["staffKindName"] == StaffKindName);
+            if (staffKind != null)
             {
-                staffKindId = staffName.Id;
+                staffKindId = staffKind.Id;
             }
 
             return staffKindId;
