@@ -789,7 +789,7 @@ namespace charger
             {
                 if (memberCharge.customer != null && memberCharge.customer.cardNo != null)
                 {
-                    if (memberCharge.IsRegLoss())
+                    if (memberCharge.IsCardUsable())
                     {
                         if (memberCharge.customer.money >= memberCharge.GetMoney())
                         {

@@ -52,7 +52,7 @@ namespace charger
         /// <summary>
         /// 卡可以使用(未挂失)时返回true
         /// </summary>
-        public bool IsRegLoss()
+        public bool IsCardUsable()
         {
             return this.customer != null && this.customer.state == 1;
         }

@@ -86,7 +86,7 @@ namespace charger
             batchChargeForm form = new batchChargeForm();
             if (form.ShowDialog() == DialogResult.OK)
             {
-                if (!form.IsRegLoss())
+                if (!form.IsCardUsable())
                 {
                     MessageBox.Show("该卡已挂失");
                 }
