@@ -20,7 +20,7 @@ namespace charger
             this.buttonOK = new Button();
             base.SuspendLayout();
             this.labelName.AutoSize = true;
-            this.labelName.Font = new Font("宋体", 15f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
+            this.labelName.Font = new Font("宋体", 15f, FontStyle.Bold, GraphicsUnit.Point, 134);
             this.labelName.Location = new Point(30, 30);
             this.labelName.Text = "奇俊盲人按摩管理系统";
             this.labelVersion.AutoSize = true;
@@ -38,7 +38,7 @@ namespace charger
             base.Controls.Add(this.labelName);
             base.Controls.Add(this.labelVersion);
             base.Controls.Add(this.buttonOK);
-            this.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            this.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 134);
             base.FormBorderStyle = FormBorderStyle.FixedDialog;
             base.MaximizeBox = false;
             base.MinimizeBox = false;

@@ -73,7 +73,7 @@ namespace charger
             base.Controls.Add(this.textBoxCardNo);
             base.Controls.Add(this.buttonOK);
             base.Controls.Add(this.buttonCancel);
-            this.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            this.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 134);
             base.FormBorderStyle = FormBorderStyle.FixedDialog;
             base.MaximizeBox = false;
             base.MinimizeBox = false;
