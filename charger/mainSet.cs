@@ -451,7 +451,7 @@ namespace charger
                         {
                             try
                             {
-                                customerkindBll_.DeleteCustomerByKindId(int.Parse(listViewCustomerKind.Items[i].Text));
+                                customerkindBll_.DeleteCustomerKindByKindId(int.Parse(listViewCustomerKind.Items[i].Text));
                                 PresentMoneyBLL_.DeleteRecordByCustomerkindId(int.Parse(listViewCustomerKind.Items[i].Text));
                                 InitializeListViewCustomerKind();
                             }

@@ -23,9 +23,9 @@ namespace charger.BLL
             this.customerKindDal_.AddCustomerKind(cust);
         }
 
-        public void DeleteCustomerByKindId(int KindId)
+        public void DeleteCustomerKindByKindId(int KindId)
         {
-            this.customerKindDal_.DeleteCustomerByKindId(KindId);
+            this.customerKindDal_.DeleteCustomerKindByKindId(KindId);
         }
 
         public CustomerKind FindCustomerKindByKindId(long KindId)

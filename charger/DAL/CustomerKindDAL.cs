@@ -15,7 +15,7 @@ namespace charger.DAL
             return FindCustomerKindByKindName(kindName) != null;
         }
 
-        public void DeleteCustomerByKindId(long kindId)
+        public void DeleteCustomerKindByKindId(long kindId)
         {
             CustomerKind kind = FindCustomerKindByKindId(kindId);
             if (kind != null)

@@ -98,7 +98,7 @@ namespace charger.DAL
     {
         void AddCustomerKind(CustomerKind cust);
         bool CheckCustomerKind(string kindName);
-        void DeleteCustomerByKindId(long kindId);
+        void DeleteCustomerKindByKindId(long kindId);
         CustomerKind FindCustomerKindByKindId(long kindId);
         CustomerKind FindCustomerKindByKindName(string kindName);
         List<CustomerKind> GetAllCustomerKind();
