@@ -166,7 +166,7 @@ namespace charger
             return new string(result);
         }
 
-        public TimeOutSetDataType GetDate()
+        public TimeOutSetDataType GetData()
         {
             return new TimeOutSetDataType { name = this.textBoxServiceName.Text, TimeOut = double.Parse(this.StringReplace(this.textBoxTimeOut.Text)) };
         }

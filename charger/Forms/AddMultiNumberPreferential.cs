@@ -63,7 +63,7 @@ namespace charger
             }
         }
 
-        public multiNumConfigDataType getDate()
+        public multiNumConfigDataType getData()
         {
             multiNumConfigDataType data = new multiNumConfigDataType();
             data.serviceName = this.comboBoxServiceName.Text;

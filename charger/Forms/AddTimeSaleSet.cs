@@ -61,7 +61,7 @@ namespace charger
             }
         }
 
-        public timeSaleConfigDataType GetDate()
+        public timeSaleConfigDataType GetData()
         {
             timeSaleConfigDataType data = new timeSaleConfigDataType();
             data.start = this.dateTimePickerStart.Value;

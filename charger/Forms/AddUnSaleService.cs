@@ -43,7 +43,7 @@ namespace charger
             }
         }
 
-        public UnSaleServiceDataType GetDate()
+        public UnSaleServiceDataType GetData()
         {
             return new UnSaleServiceDataType { serviceName = this.comboBoxServiceName.Text };
         }

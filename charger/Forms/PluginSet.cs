@@ -113,9 +113,9 @@ namespace charger
             AddCountNum add = new AddCountNum();
             if (add.ShowDialog() == DialogResult.OK)
             {
-                if (CheckTimeOutData(add.GetDate().name) == false)
+                if (CheckTimeOutData(add.GetData().name) == false)
                 {
-                    timeOutList.Add(add.GetDate());
+                    timeOutList.Add(add.GetData());
                     setlist();
                 }
                 else
@@ -141,7 +141,7 @@ namespace charger
             AddMultiNumberPreferential add = new AddMultiNumberPreferential();
             if (add.ShowDialog() == DialogResult.OK)
             {
-                mulList.Add(add.getDate());
+                mulList.Add(add.getData());
                 setlist();
             }
 
@@ -152,7 +152,7 @@ namespace charger
             AddUnSaleService add = new AddUnSaleService();
             if(add.ShowDialog()==DialogResult.OK)
             {
-                unSaleList.Add(add.GetDate());
+                unSaleList.Add(add.GetData());
                 setlist();
             }
         }
@@ -230,7 +230,7 @@ namespace charger
             AddTimeSaleSet ats = new AddTimeSaleSet();
             if (ats.ShowDialog() == DialogResult.OK)
             {
-                timeSaleList.Add(ats.GetDate());
+                timeSaleList.Add(ats.GetData());
                 setlist();
             }
         }
