@@ -13,7 +13,7 @@ namespace charger
 
     public partial class Mainview : System.Windows.Forms.Form
     {
-        #region 菜单栏
+        #region Windows 窗体设计器生成的代码
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

@@ -10,8 +10,6 @@ namespace charger
 {
     public partial class Mainview : Form
     {
-        #region user 内存
-
         private void setTextInfo(List<Customer> customerList)
         {
             List<Customer> todayList = new List<Customer>();
@@ -1159,7 +1157,5 @@ namespace charger
             }
 
         }
-
-        #endregion
     }
 }

@@ -1172,7 +1172,7 @@ namespace charger
         }
         #endregion
 
-        #region 签到签退
+        #region 消费记录
         private void ToolStripMenuItemRecord_Click(object sender, EventArgs e)
         {
             CostRecord cr=new CostRecord();
