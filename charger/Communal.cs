@@ -29,8 +29,7 @@ namespace charger
                 {
                     if (CustomerListView.Items[i].Selected)
                     {
-                        List<CostInfo> costlist;
-                        costlist = CostRecordBLL_.GetCostRecord(CustomerListView.Items[i].SubItems[1].Text);
+                        List<CostInfo> costlist = CostRecordBLL_.GetCostRecord(CustomerListView.Items[i].SubItems[1].Text);
                         crs.SetByRecordList(costlist);
                     }
                 }
@@ -44,25 +43,25 @@ namespace charger
         {
             foreach (Customer c in customers)
             {
-                ListViewItem item1 = CustomerListView.Items.Add(c.customerName);
-                item1.SubItems.Add(c.cardNo);
-                item1.SubItems.Add(c.money.ToString());
-                item1.SubItems.Add(c.score.ToString());
+                ListViewItem item = CustomerListView.Items.Add(c.customerName);
+                item.SubItems.Add(c.cardNo);
+                item.SubItems.Add(c.money.ToString());
+                item.SubItems.Add(c.score.ToString());
                 if (c.state == 1)
                 {
-                    item1.SubItems.Add("正常");
+                    item.SubItems.Add("正常");
                 }
                 else if (c.state == 2)
                 {
-                    item1.SubItems.Add("挂失");
+                    item.SubItems.Add("挂失");
                 }
-                string abc = "";
+                string usefulLife = "";
                 if (c.usefulLife != DateTime.Parse("1900-01-01 00:00:00"))
                 {
-                    abc = c.usefulLife.ToShortDateString();
+                    usefulLife = c.usefulLife.ToShortDateString();
                 }
-                item1.SubItems.Add(abc);
-                item1.SubItems.Add(c.other);
+                item.SubItems.Add(usefulLife);
+                item.SubItems.Add(c.other);
 
             }
 
@@ -230,7 +229,6 @@ namespace charger
             string quanjiao = "０１２３４５６７８９ａｂｃｄｅｆｇｈｉｊｋｌｍｎｏｐｑｒｓｔｕｖｗｘｙｚＡＢＣＤＥＦＧＨＩＪＫＬＭＮＯＰＱＲＳＴＵＶＷＸＹＺ－。．";
             string banjiao = "0123456789abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ-..";
             string tempCardNo = str;
-            string returnstr = null;
             if (str == "")
             {
                 return str;
@@ -251,8 +249,7 @@ namespace charger
                     resutlt[i] = chartemp[i];
                 }
             }
-            returnstr = new string(resutlt);
-            return returnstr;
+            return new string(resutlt);
         }
 
         /// <summary>
@@ -262,12 +259,11 @@ namespace charger
         /// <returns></returns>
         public static string TimeToPath(string Time)
         {
-            string tempTime = "";
             if (Time == "")
             {
                 return Time;
             }
-            tempTime = Time.Trim();
+            string tempTime = Time.Trim();
             char[] chartemp = tempTime.ToCharArray();
             for (int i = 0; i < tempTime.Length; i++)
             {
@@ -302,8 +298,7 @@ namespace charger
             {
                 using (StreamWriter sw = new StreamWriter(sfd.FileName))
                 {
-                    List<Customer> customerlist = new List<Customer>();
-                    customerlist = customerBLL_.GetAllCustomer();
+                    List<Customer> customerlist = customerBLL_.GetAllCustomer();
                     foreach (Customer a in customerlist)
                     {
                         sw.WriteLine(a.customerName + " " + a.phone);
