@@ -610,15 +610,13 @@ namespace charger
             foreach (StaffState ss in StaffStateList)
             {
 
-                if (ss.state == 2)
+                if (ss.state == StaffStateEnum.rest)
                 {
                     ListViewItem lvi = listViewStaffState.Items.Add(ss.StaffId);
                     lvi.SubItems.Add(ss.StaffName);
-                    string ts = "";
+                    string stateText = "空闲";
 
-                    ts = "空闲";
-
-                    lvi.SubItems.Add(ts);
+                    lvi.SubItems.Add(stateText);
                     lvi.SubItems.Add("");
                     lvi.SubItems.Add("");
                     lvi.ForeColor = Color.Green;
@@ -630,15 +628,13 @@ namespace charger
                         lvi.SubItems.Add(ss.appointment);
                     }
                 }
-                else if (ss.state == 1)
+                else if (ss.state == StaffStateEnum.work)
                 {
                     ListViewItem lvi = listViewStaffState.Items.Add(ss.StaffId);
                     lvi.SubItems.Add(ss.StaffName);
-                    string ts = "";
+                    string stateText = "工作中";
 
-                    ts = "工作中";
-
-                    lvi.SubItems.Add(ts);
+                    lvi.SubItems.Add(stateText);
                     lvi.SubItems.Add("");
                     lvi.SubItems.Add("");
                     lvi.ForeColor = Color.Red;
@@ -649,15 +645,13 @@ namespace charger
                         lvi.SubItems.Add(ss.appointment);
                     }
                 }
-                else if (ss.state == 3)
+                else if (ss.state == StaffStateEnum.strap)
                 {
                     ListViewItem lvi = listViewStaffState.Items.Add(ss.StaffId);
                     lvi.SubItems.Add(ss.StaffName);
-                    string ts = "";
+                    string stateText = "休假";
 
-                    ts = "休假";
-
-                    lvi.SubItems.Add(ts);
+                    lvi.SubItems.Add(stateText);
                     lvi.SubItems.Add("");
                     lvi.SubItems.Add("");
 
