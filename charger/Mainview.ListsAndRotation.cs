@@ -406,8 +406,7 @@ namespace charger
 
                 if (kind == null)
                 {
-                    double ser = (int)(customer.money * 2 / sk.price) / 2.0;
-                    service = ser.ToString();
+                    service = ((int)(customer.money * 2 / sk.price) / 2.0).ToString();
                 }
                 else
                 {
@@ -776,8 +775,7 @@ namespace charger
                 {
                     if (listViewService.Items[i].Checked)
                     {
-                        List<ServiceState> templist = new List<ServiceState>();
-                        templist = staffAssignWork_.GetAllRecordForRecord(int.Parse(listViewService.Items[i].SubItems[1].Text));
+                        List<ServiceState> templist = staffAssignWork_.GetAllRecordForRecord(int.Parse(listViewService.Items[i].SubItems[1].Text));
 
                         foreach (ServiceState ss in templist)
                         {
@@ -839,9 +837,7 @@ namespace charger
             if (listViewService.CheckedItems.Count == 1)
             {
                 ListViewItem lvi = listViewService.CheckedItems[0];
-                List<ServiceState> list = new List<ServiceState>();
-
-                list = staffAssignWork_.GetCostInfo(int.Parse(lvi.Text));
+                List<ServiceState> list = staffAssignWork_.GetCostInfo(int.Parse(lvi.Text));
 
                 foreach (ServiceState ss in list)
                 {

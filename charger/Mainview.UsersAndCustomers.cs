@@ -46,8 +46,7 @@ namespace charger
                     CustomerKind ck = CustomerKindBLL_.FindCustomerKindByKindId(customer.customerKindId);
                     if (ck == null)
                     {
-                        double s = ((int)(customer.money*2 / (tmpService.price)))/2d;
-                        count = s.ToString();
+                        count = (((int)(customer.money*2 / (tmpService.price)))/2d).ToString();
                     }
                     else
                     {
@@ -704,8 +703,7 @@ namespace charger
                 }
                 if (userName != systemset.LastUser && systemset.LastUser != "")
                 {
-                    double income = 0;//收入
-                    income = CountMoney();
+                    double income = CountMoney();//收入
                     if (MessageBox.Show("由于上一班的收银员没办理交班手续，程序将自动处理，请确认你接手的金额是 "
                         + (systemset.LastLeaveMoney + income).ToString() +
                         " 元如果金额不对请选择取消并联系相关人员",

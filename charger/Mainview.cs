@@ -829,8 +829,7 @@ namespace charger
                                 }
                                 customerBLL_.ModifyCustomerInfo(memberCharge.customer, tempList);
 
-                                double temp1 = memberCharge.GetMoney();
-                                string message = "收取 " + temp1.ToString() + "元 卡上余额" + memberCharge.customer.money.ToString() + "元";
+                                string message = "收取 " + memberCharge.GetMoney().ToString() + "元 卡上余额" + memberCharge.customer.money.ToString() + "元";
                                 SystemSet theSys = new SystemSet();
                                 ServiceKind theService = serviceBLL.FindServiceKindById(theSys.standardServiceId);
                                 CustomerKind theKind= CustomerKindBLL_.FindCustomerKindByKindId(memberCharge.customer.customerKindId);
