@@ -7,9 +7,9 @@ namespace charger
     {
         public static void Play(string path)
         {
-            SoundPlayer my = new SoundPlayer();
-            my.SoundLocation = path;      //这里写声音文件的路径
-            my.Play();
+            SoundPlayer player = new SoundPlayer();
+            player.SoundLocation = path;      //这里写声音文件的路径
+            player.Play();
         }
     }
 }
