@@ -355,17 +355,17 @@ namespace charger
 
                     if (sk != null)
                     {
-                        double svice = 0;
+                        double serviceCount = 0;
                         if (customerKind == null)
                         {
-                            svice = (int)(customer.money * 2 / sk.price) / 2.0;
+                            serviceCount = (int)(customer.money * 2 / sk.price) / 2.0;
                         }
                         else
                         {
-                            svice = (int)(customer.money * 2 / (sk.price * (customerKind.agio / 100.0))) / 2.0;
+                            serviceCount = (int)(customer.money * 2 / (sk.price * (customerKind.agio / 100.0))) / 2.0;
                         }
 
-                        CustomerListView.Items[i].SubItems[3].Text = svice.ToString();
+                        CustomerListView.Items[i].SubItems[3].Text = serviceCount.ToString();
                     }
 
                     CustomerListView.Items[i].SubItems[4].Text = customer.score.ToString();
@@ -788,9 +788,9 @@ namespace charger
                     }
                 }
 
-                PayFormForAssginWork paytoolper = new PayFormForAssginWork();
-                paytoolper.Setlist(list);
-                paytoolper.ShowDialog();
+                PayFormForAssginWork payForm = new PayFormForAssginWork();
+                payForm.Setlist(list);
+                payForm.ShowDialog();
                 InitializeCustomerListView();
 
                 refreshAssginStateListview();
@@ -820,9 +820,9 @@ namespace charger
 
                         UserLogin(con.getUserName(), con.getPassWord(), con.getCardNo());
                     }
-                    catch(Exception ss1)
+                    catch(Exception ex)
                     {
-                        MessageBox.Show("操作失败 " + ss1.Message);
+                        MessageBox.Show("操作失败 " + ex.Message);
                     }
                 }
                 else
@@ -846,9 +846,9 @@ namespace charger
                         ss.EndTime = System.DateTime.Now;
                     }
                 }
-                PayFormForAssginWork paytoolper = new PayFormForAssginWork();
-                paytoolper.Setlist(list);
-                paytoolper.ShowDialog();
+                PayFormForAssginWork payForm = new PayFormForAssginWork();
+                payForm.Setlist(list);
+                payForm.ShowDialog();
                 InitializeCustomerListView();
 
 
@@ -865,15 +865,15 @@ namespace charger
         {
             if (listViewService.SelectedItems.Count == 1)
             {
-                ListViewItem ss = listViewService.SelectedItems[0];
+                ListViewItem lvi = listViewService.SelectedItems[0];
 
-                if (MessageBox.Show("确认给 " + ss.Text + " 号单加钟？", "确认加钟", MessageBoxButtons.OKCancel) == DialogResult.OK)
+                if (MessageBox.Show("确认给 " + lvi.Text + " 号单加钟？", "确认加钟", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     GetNumberForm getnform = new GetNumberForm();
 
                     if (getnform.ShowDialog() == DialogResult.OK)
                     {
-                        staffAssignWork_.AddNumberForSerial(int.Parse(ss.Text), getnform.getNumber());
+                        staffAssignWork_.AddNumberForSerial(int.Parse(lvi.Text), getnform.getNumber());
                         refreshAssginStateListview();
                     }
                 }
@@ -1052,9 +1052,9 @@ namespace charger
                         staffAssignWork_.CannelService(int.Parse(lvi.SubItems[1].Text));
                         refreshAssginStateListview();
                     }
-                    catch (Exception asdf)
+                    catch (Exception ex)
                     {
-                        MessageBox.Show("操作失败 原因 " + asdf.Message);
+                        MessageBox.Show("操作失败 原因 " + ex.Message);
                     }
                 }
             }
@@ -1099,9 +1099,9 @@ namespace charger
 
                         DeleteCustomerList(customerToDelete.cardNo);
                     }
-                    catch (Exception ss)
+                    catch (Exception ex)
                     {
-                        MessageBox.Show("操作失败" + ss.Message);
+                        MessageBox.Show("操作失败" + ex.Message);
                     }
 
                 }
@@ -1139,9 +1139,9 @@ namespace charger
                         staffAssignWork_.AddAppointment(lvi.Text, appform.getAppointmentTime(), appform.getAppointment());
                         refreshAssginStateListview();
                     }
-                    catch (Exception ss)
+                    catch (Exception ex)
                     {
-                        MessageBox.Show("添加失败 原因：" + ss.Message);
+                        MessageBox.Show("添加失败 原因：" + ex.Message);
                     }
                 }
             }

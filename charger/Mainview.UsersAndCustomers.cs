@@ -741,9 +741,9 @@ namespace charger
                     setVisible(right);
                     if (lastUser != null && lastUser != userName)
                     {
-                        string operationKind_1 = "退出登录";//退出登录
+                        string operationKind = "退出登录";//退出登录
                         string messageContent = userName + " 登录被强行退出!";
-                        OperRecord logout = new OperRecord(lastUser, operationKind_1, messageContent, DateTime.Now);
+                        OperRecord logout = new OperRecord(lastUser, operationKind, messageContent, DateTime.Now);
                         OperRecordBLL_.AddRecord(logout);
                     }
                     string opeationKind = "登录";
@@ -932,9 +932,9 @@ namespace charger
             if (ThisUserRight.UserName != null && ThisUserRight.UserName != "")
             {
                 MessageBox.Show("再见" + ThisUserRight.UserName);
-                string operationKind_1 = "退出登录";
+                string operationKind = "退出登录";
                 string messageContent = "成功退出";
-                OperRecord logout = new OperRecord(ThisUserRight.UserName, operationKind_1, messageContent, DateTime.Now);
+                OperRecord logout = new OperRecord(ThisUserRight.UserName, operationKind, messageContent, DateTime.Now);
                 OperRecordBLL_.AddRecord(logout);
                 cancelRight();
             }

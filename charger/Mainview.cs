@@ -334,7 +334,7 @@ namespace charger
                 {
                     if (File.Exists(WorkPath.path + "\\temp.tmp"))
                     {
-                        List<string> username = new List<string>();
+                        List<string> staffIds = new List<string>();
                         StreamReader sr = new StreamReader(WorkPath.path + "\\temp.tmp");
                         string temp;
                         while (true)
@@ -344,10 +344,10 @@ namespace charger
                             {
                                 break;
                             }
-                            username.Add(temp);
+                            staffIds.Add(temp);
                         }
                         sr.Close();
-                        foreach (string each in username)
+                        foreach (string each in staffIds)
                         {
                             staffAssignWork_.CancelWork(each);
                         }
