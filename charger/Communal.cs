@@ -625,7 +625,7 @@ namespace charger
         }
 
         /// <summary>
-        /// 提成充值
+        /// 兑换积分
         /// </summary>
         public static void persentCharge(ref string cardNo)
         {
