@@ -502,8 +502,8 @@ namespace charger
                         {
                             operType = "开户";
                         }
-                        string operinfo1 = "卡号 " + customer.cardNo + " 姓名 " + customer.customerName + " 充值金额 " + customer.money.ToString();
-                        OperRecord operRecord = new OperRecord(ThisUserRight.UserName, operType, operinfo1, System.DateTime.Now);
+                        string operinfo = "卡号 " + customer.cardNo + " 姓名 " + customer.customerName + " 充值金额 " + customer.money.ToString();
+                        OperRecord operRecord = new OperRecord(ThisUserRight.UserName, operType, operinfo, System.DateTime.Now);
 
                         CustomerKind temp1 = CustomerKindBLL_.FindCustomerKindByKindId(customer.customerKindId);
                         CostInfo costInfo = new CostInfo(customer.customerName, customer.cardNo,temp1.KindName,temp1.agio,operType,
@@ -835,18 +835,18 @@ namespace charger
                                 CustomerKind theKind= CustomerKindBLL_.FindCustomerKindByKindId(memberCharge.customer.customerKindId);
                                 if (theService != null)
                                 {
-                                    string tempCustomerMoney;
+                                    string serviceCount;
                                     if (theKind == null)
                                     {
-                                        tempCustomerMoney = ((int)(memberCharge.customer.money * 2 / theService.price) / 2D).ToString();
+                                        serviceCount = ((int)(memberCharge.customer.money * 2 / theService.price) / 2D).ToString();
                                     }
                                     else 
                                     {
-                                        tempCustomerMoney = ((int)(memberCharge.customer.money * 2 / (theService.price*(theKind.agio/100))) / 2D).ToString();
+                                        serviceCount = ((int)(memberCharge.customer.money * 2 / (theService.price*(theKind.agio/100))) / 2D).ToString();
 
                                     }
                                     
-                                    message +="折合标准钟数"+tempCustomerMoney;
+                                    message +="折合标准钟数"+serviceCount;
                                 }
                                 if (theSys.isUseUsefulTime && memberCharge.customer.usefulLife !=
                                     DateTime.Parse("1900-01-01 00:00:00"))
