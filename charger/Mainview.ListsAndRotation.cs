@@ -10,8 +10,6 @@ namespace charger
 {
     public partial class Mainview : Form
     {
-        #region user 内存
-
         private void setTextInfo(List<Customer> customerList)
         {
             List<Customer> todayList = new List<Customer>();
@@ -357,17 +355,17 @@ namespace charger
 
                     if (sk != null)
                     {
-                        double svice = 0;
+                        double serviceCount = 0;
                         if (customerKind == null)
                         {
-                            svice = (int)(customer.money * 2 / sk.price) / 2.0;
+                            serviceCount = (int)(customer.money * 2 / sk.price) / 2.0;
                         }
                         else
                         {
-                            svice = (int)(customer.money * 2 / (sk.price * (customerKind.agio / 100.0))) / 2.0;
+                            serviceCount = (int)(customer.money * 2 / (sk.price * (customerKind.agio / 100.0))) / 2.0;
                         }
 
-                        CustomerListView.Items[i].SubItems[3].Text = svice.ToString();
+                        CustomerListView.Items[i].SubItems[3].Text = serviceCount.ToString();
                     }
 
                     CustomerListView.Items[i].SubItems[4].Text = customer.score.ToString();
@@ -408,8 +406,7 @@ namespace charger
 
                 if (kind == null)
                 {
-                    double ser = (int)(customer.money * 2 / sk.price) / 2.0;
-                    service = ser.ToString();
+                    service = ((int)(customer.money * 2 / sk.price) / 2.0).ToString();
                 }
                 else
                 {
@@ -612,15 +609,13 @@ namespace charger
             foreach (StaffState ss in StaffStateList)
             {
 
-                if (ss.state == 2)
+                if (ss.state == StaffStateEnum.rest)
                 {
                     ListViewItem lvi = listViewStaffState.Items.Add(ss.StaffId);
                     lvi.SubItems.Add(ss.StaffName);
-                    string ts = "";
+                    string stateText = "空闲";
 
-                    ts = "空闲";
-
-                    lvi.SubItems.Add(ts);
+                    lvi.SubItems.Add(stateText);
                     lvi.SubItems.Add("");
                     lvi.SubItems.Add("");
                     lvi.ForeColor = Color.Green;
@@ -632,15 +627,13 @@ namespace charger
                         lvi.SubItems.Add(ss.appointment);
                     }
                 }
-                else if (ss.state == 1)
+                else if (ss.state == StaffStateEnum.work)
                 {
                     ListViewItem lvi = listViewStaffState.Items.Add(ss.StaffId);
                     lvi.SubItems.Add(ss.StaffName);
-                    string ts = "";
+                    string stateText = "工作中";
 
-                    ts = "工作中";
-
-                    lvi.SubItems.Add(ts);
+                    lvi.SubItems.Add(stateText);
                     lvi.SubItems.Add("");
                     lvi.SubItems.Add("");
                     lvi.ForeColor = Color.Red;
@@ -651,15 +644,13 @@ namespace charger
                         lvi.SubItems.Add(ss.appointment);
                     }
                 }
-                else if (ss.state == 3)
+                else if (ss.state == StaffStateEnum.strap)
                 {
                     ListViewItem lvi = listViewStaffState.Items.Add(ss.StaffId);
                     lvi.SubItems.Add(ss.StaffName);
-                    string ts = "";
+                    string stateText = "休假";
 
-                    ts = "休假";
-
-                    lvi.SubItems.Add(ts);
+                    lvi.SubItems.Add(stateText);
                     lvi.SubItems.Add("");
                     lvi.SubItems.Add("");
 
@@ -784,8 +775,7 @@ namespace charger
                 {
                     if (listViewService.Items[i].Checked)
                     {
-                        List<ServiceState> templist = new List<ServiceState>();
-                        templist = staffAssignWork_.GetAllRecordForRecord(int.Parse(listViewService.Items[i].SubItems[1].Text));
+                        List<ServiceState> templist = staffAssignWork_.GetAllRecordForRecord(int.Parse(listViewService.Items[i].SubItems[1].Text));
 
                         foreach (ServiceState ss in templist)
                         {
@@ -798,9 +788,9 @@ namespace charger
                     }
                 }
 
-                PayFormForAssginWork paytoolper = new PayFormForAssginWork();
-                paytoolper.Setlist(list);
-                paytoolper.ShowDialog();
+                PayFormForAssginWork payForm = new PayFormForAssginWork();
+                payForm.Setlist(list);
+                payForm.ShowDialog();
                 InitializeCustomerListView();
 
                 refreshAssginStateListview();
@@ -830,9 +820,9 @@ namespace charger
 
                         UserLogin(con.getUserName(), con.getPassWord(), con.getCardNo());
                     }
-                    catch(Exception ss1)
+                    catch(Exception ex)
                     {
-                        MessageBox.Show("操作失败 " + ss1.Message);
+                        MessageBox.Show("操作失败 " + ex.Message);
                     }
                 }
                 else
@@ -847,9 +837,7 @@ namespace charger
             if (listViewService.CheckedItems.Count == 1)
             {
                 ListViewItem lvi = listViewService.CheckedItems[0];
-                List<ServiceState> list = new List<ServiceState>();
-
-                list = staffAssignWork_.GetCostInfo(int.Parse(lvi.Text));
+                List<ServiceState> list = staffAssignWork_.GetCostInfo(int.Parse(lvi.Text));
 
                 foreach (ServiceState ss in list)
                 {
@@ -858,9 +846,9 @@ namespace charger
                         ss.EndTime = System.DateTime.Now;
                     }
                 }
-                PayFormForAssginWork paytoolper = new PayFormForAssginWork();
-                paytoolper.Setlist(list);
-                paytoolper.ShowDialog();
+                PayFormForAssginWork payForm = new PayFormForAssginWork();
+                payForm.Setlist(list);
+                payForm.ShowDialog();
                 InitializeCustomerListView();
 
 
@@ -877,15 +865,15 @@ namespace charger
         {
             if (listViewService.SelectedItems.Count == 1)
             {
-                ListViewItem ss = listViewService.SelectedItems[0];
+                ListViewItem lvi = listViewService.SelectedItems[0];
 
-                if (MessageBox.Show("确认给 " + ss.Text + " 号单加钟？", "确认加钟", MessageBoxButtons.OKCancel) == DialogResult.OK)
+                if (MessageBox.Show("确认给 " + lvi.Text + " 号单加钟？", "确认加钟", MessageBoxButtons.OKCancel) == DialogResult.OK)
                 {
                     GetNumberForm getnform = new GetNumberForm();
 
                     if (getnform.ShowDialog() == DialogResult.OK)
                     {
-                        staffAssignWork_.AddNumberForSerial(int.Parse(ss.Text), getnform.getNumber());
+                        staffAssignWork_.AddNumberForSerial(int.Parse(lvi.Text), getnform.getNumber());
                         refreshAssginStateListview();
                     }
                 }
@@ -1064,9 +1052,9 @@ namespace charger
                         staffAssignWork_.CannelService(int.Parse(lvi.SubItems[1].Text));
                         refreshAssginStateListview();
                     }
-                    catch (Exception asdf)
+                    catch (Exception ex)
                     {
-                        MessageBox.Show("操作失败 原因 " + asdf.Message);
+                        MessageBox.Show("操作失败 原因 " + ex.Message);
                     }
                 }
             }
@@ -1111,9 +1099,9 @@ namespace charger
 
                         DeleteCustomerList(customerToDelete.cardNo);
                     }
-                    catch (Exception ss)
+                    catch (Exception ex)
                     {
-                        MessageBox.Show("操作失败" + ss.Message);
+                        MessageBox.Show("操作失败" + ex.Message);
                     }
 
                 }
@@ -1151,15 +1139,13 @@ namespace charger
                         staffAssignWork_.AddAppointment(lvi.Text, appform.getAppointmentTime(), appform.getAppointment());
                         refreshAssginStateListview();
                     }
-                    catch (Exception ss)
+                    catch (Exception ex)
                     {
-                        MessageBox.Show("添加失败 原因：" + ss.Message);
+                        MessageBox.Show("添加失败 原因：" + ex.Message);
                     }
                 }
             }
 
         }
-
-        #endregion
     }
 }

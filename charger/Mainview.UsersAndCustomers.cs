@@ -46,8 +46,7 @@ namespace charger
                     CustomerKind ck = CustomerKindBLL_.FindCustomerKindByKindId(customer.customerKindId);
                     if (ck == null)
                     {
-                        double s = ((int)(customer.money*2 / (tmpService.price)))/2d;
-                        count = s.ToString();
+                        count = (((int)(customer.money*2 / (tmpService.price)))/2d).ToString();
                     }
                     else
                     {
@@ -704,8 +703,7 @@ namespace charger
                 }
                 if (userName != systemset.LastUser && systemset.LastUser != "")
                 {
-                    double income = 0;//收入
-                    income = CountMoney();
+                    double income = CountMoney();//收入
                     if (MessageBox.Show("由于上一班的收银员没办理交班手续，程序将自动处理，请确认你接手的金额是 "
                         + (systemset.LastLeaveMoney + income).ToString() +
                         " 元如果金额不对请选择取消并联系相关人员",
@@ -743,9 +741,9 @@ namespace charger
                     setVisible(right);
                     if (lastUser != null && lastUser != userName)
                     {
-                        string operationKind_1 = "退出登录";//退出登录
+                        string operationKind = "退出登录";//退出登录
                         string messageContent = userName + " 登录被强行退出!";
-                        OperRecord logout = new OperRecord(lastUser, operationKind_1, messageContent, DateTime.Now);
+                        OperRecord logout = new OperRecord(lastUser, operationKind, messageContent, DateTime.Now);
                         OperRecordBLL_.AddRecord(logout);
                     }
                     string opeationKind = "登录";
@@ -934,9 +932,9 @@ namespace charger
             if (ThisUserRight.UserName != null && ThisUserRight.UserName != "")
             {
                 MessageBox.Show("再见" + ThisUserRight.UserName);
-                string operationKind_1 = "退出登录";
+                string operationKind = "退出登录";
                 string messageContent = "成功退出";
-                OperRecord logout = new OperRecord(ThisUserRight.UserName, operationKind_1, messageContent, DateTime.Now);
+                OperRecord logout = new OperRecord(ThisUserRight.UserName, operationKind, messageContent, DateTime.Now);
                 OperRecordBLL_.AddRecord(logout);
                 cancelRight();
             }
@@ -1172,7 +1170,7 @@ namespace charger
         }
         #endregion
 
-        #region 签到签退
+        #region 消费记录
         private void ToolStripMenuItemRecord_Click(object sender, EventArgs e)
         {
             CostRecord cr=new CostRecord();

@@ -334,7 +334,7 @@ namespace charger
                 {
                     if (File.Exists(WorkPath.path + "\\temp.tmp"))
                     {
-                        List<string> username = new List<string>();
+                        List<string> staffIds = new List<string>();
                         StreamReader sr = new StreamReader(WorkPath.path + "\\temp.tmp");
                         string temp;
                         while (true)
@@ -344,10 +344,10 @@ namespace charger
                             {
                                 break;
                             }
-                            username.Add(temp);
+                            staffIds.Add(temp);
                         }
                         sr.Close();
-                        foreach (string each in username)
+                        foreach (string each in staffIds)
                         {
                             staffAssignWork_.CancelWork(each);
                         }
@@ -502,8 +502,8 @@ namespace charger
                         {
                             operType = "开户";
                         }
-                        string operinfo1 = "卡号 " + customer.cardNo + " 姓名 " + customer.customerName + " 充值金额 " + customer.money.ToString();
-                        OperRecord operRecord = new OperRecord(ThisUserRight.UserName, operType, operinfo1, System.DateTime.Now);
+                        string operinfo = "卡号 " + customer.cardNo + " 姓名 " + customer.customerName + " 充值金额 " + customer.money.ToString();
+                        OperRecord operRecord = new OperRecord(ThisUserRight.UserName, operType, operinfo, System.DateTime.Now);
 
                         CustomerKind temp1 = CustomerKindBLL_.FindCustomerKindByKindId(customer.customerKindId);
                         CostInfo costInfo = new CostInfo(customer.customerName, customer.cardNo,temp1.KindName,temp1.agio,operType,
@@ -829,25 +829,24 @@ namespace charger
                                 }
                                 customerBLL_.ModifyCustomerInfo(memberCharge.customer, tempList);
 
-                                double temp1 = memberCharge.GetMoney();
-                                string message = "收取 " + temp1.ToString() + "元 卡上余额" + memberCharge.customer.money.ToString() + "元";
+                                string message = "收取 " + memberCharge.GetMoney().ToString() + "元 卡上余额" + memberCharge.customer.money.ToString() + "元";
                                 SystemSet theSys = new SystemSet();
                                 ServiceKind theService = serviceBLL.FindServiceKindById(theSys.standardServiceId);
                                 CustomerKind theKind= CustomerKindBLL_.FindCustomerKindByKindId(memberCharge.customer.customerKindId);
                                 if (theService != null)
                                 {
-                                    string tempCustomerMoney;
+                                    string serviceCount;
                                     if (theKind == null)
                                     {
-                                        tempCustomerMoney = ((int)(memberCharge.customer.money * 2 / theService.price) / 2D).ToString();
+                                        serviceCount = ((int)(memberCharge.customer.money * 2 / theService.price) / 2D).ToString();
                                     }
                                     else 
                                     {
-                                        tempCustomerMoney = ((int)(memberCharge.customer.money * 2 / (theService.price*(theKind.agio/100))) / 2D).ToString();
+                                        serviceCount = ((int)(memberCharge.customer.money * 2 / (theService.price*(theKind.agio/100))) / 2D).ToString();
 
                                     }
                                     
-                                    message +="折合标准钟数"+tempCustomerMoney;
+                                    message +="折合标准钟数"+serviceCount;
                                 }
                                 if (theSys.isUseUsefulTime && memberCharge.customer.usefulLife !=
                                     DateTime.Parse("1900-01-01 00:00:00"))
