@@ -749,7 +749,7 @@ namespace charger
                 if (ThisUserRight.UserName != null && ThisUserRight. UserName != "")
                 {
                     OperRecord temp = new OperRecord(ThisUserRight.UserName, operType, operInfo, System.DateTime.Now);
-                    OperRecordBLL_.AddRecord(temp);//写入登录记录
+                    OperRecordBLL_.AddRecord(temp);//写入退出登录记录
                 }
                 try
                 {
