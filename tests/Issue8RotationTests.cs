@@ -194,7 +194,7 @@ namespace charger.Tests
             Dialogs.Run(() => { f.Show(); AddLine(f, "足疗 轮钟"); AddLine(f, "足疗 点钟 S3"); });
             Assert.Equal("S3:1,S1:1,S2:1", Queue());
             f.Dispose(); // 程序在开钟时中断
-            // Mainview_Load 在 Login 之后的恢复步骤（Charger/Mainview.2.cs）
+            // Mainview_Load 在 Login 之后的恢复步骤（charger/Mainview.cs）
             string tmp = WorkPath.path + "\\temp.tmp";
             Assert.Equal(new[] { "S1", "S2", "S3" }, File.ReadAllLines(tmp));
             foreach (string id in File.ReadAllLines(tmp).TakeWhile(l => l.Length > 0))
