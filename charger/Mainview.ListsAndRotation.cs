@@ -609,7 +609,7 @@ namespace charger
             foreach (StaffState ss in StaffStateList)
             {
 
-                if (ss.state == StaffStateEnum.rest)
+                if (ss.state == StaffStateEnum.free)
                 {
                     ListViewItem lvi = listViewStaffState.Items.Add(ss.StaffId);
                     lvi.SubItems.Add(ss.StaffName);
@@ -644,7 +644,7 @@ namespace charger
                         lvi.SubItems.Add(ss.appointment);
                     }
                 }
-                else if (ss.state == StaffStateEnum.strap)
+                else if (ss.state == StaffStateEnum.rest)
                 {
                     ListViewItem lvi = listViewStaffState.Items.Add(ss.StaffId);
                     lvi.SubItems.Add(ss.StaffName);

@@ -257,9 +257,9 @@ namespace charger
                 lvItem.SubItems.Add(a.staffId + " " + StaffBLL_.FindStaffById(a.staffId).staffName);
                 lvItem.SubItems.Add(sk.serviceKindName);
                 string tempMode = "";
-                if (a.serviceMode == ServiceModeEnum.yuguan)
+                if (a.serviceMode == ServiceModeEnum.dianzhong)
                     tempMode = "点钟";
-                else if (a.serviceMode == ServiceModeEnum.geguan)
+                else if (a.serviceMode == ServiceModeEnum.lunzhong)
                     tempMode = "轮钟";
                 else
                     tempMode = "不排钟";

@@ -749,11 +749,11 @@ namespace charger
                 lvi.SubItems.Add(serviceKindBLL_.FindServiceKindById(item.serviceKindId).serviceKindName);
 
                 string mode = "";
-                if (item.mode == ServiceModeEnum.yuguan)
+                if (item.mode == ServiceModeEnum.dianzhong)
                 {
                     mode = "点钟";
                 }
-                else if (item.mode == ServiceModeEnum.geguan)
+                else if (item.mode == ServiceModeEnum.lunzhong)
                 {
                     mode = "轮钟";
                 }

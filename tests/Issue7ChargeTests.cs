@@ -188,7 +188,7 @@ namespace charger.Tests
         private static void AssertCheckedOut()
         {
             Assert.Empty(new StaffAssignWork().GetAllServiceState());
-            Assert.Equal(StaffStateEnum.rest, new StaffAssignWork().getallStaffState()[0].state);
+            Assert.Equal(StaffStateEnum.free, new StaffAssignWork().getallStaffState()[0].state);
         }
 
         [Fact]

@@ -40,7 +40,7 @@ namespace charger.BLL
                 {
                     if (IsStaffInAssginWorkList(s) == false)
                     {
-                        StaffState staffState = new StaffState(s.staffId, s.staffName, StaffStateEnum.rest);
+                        StaffState staffState = new StaffState(s.staffId, s.staffName, StaffStateEnum.free);
                         staffStateDal_.AddStaffState(staffState);
                         string OperType = "排钟";
                         string OperDesc = "把员工 " + s.staffId + " 加入排钟队列";
@@ -87,7 +87,7 @@ namespace charger.BLL
             List<StaffState> staffList = staffStateDal_.getAllRecord();
             for (int i = 0; i < staffList.Count; i++)
             {
-                if (checkStaffCanWork(staffList[i].StaffId, serviceId) && staffList[i].state == StaffStateEnum.rest)
+                if (checkStaffCanWork(staffList[i].StaffId, serviceId) && staffList[i].state == StaffStateEnum.free)
                 {
                     if (staffList[i].isAppointment && MessageBox.Show("该员工有预约：" + staffList[i].appointmentTime.ToString() + staffList[i].appointment,
                         "是否上钟", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
@@ -103,7 +103,7 @@ namespace charger.BLL
 
                         if (j == staffworkList.Count)
                         {
-                            staffworkList.Add(new Staffwork(staffList[i].StaffId, staffList[i].StaffName, serviceId, 0, ServiceModeEnum.geguan, false));
+                            staffworkList.Add(new Staffwork(staffList[i].StaffId, staffList[i].StaffName, serviceId, 0, ServiceModeEnum.lunzhong, false));
                             Turn(staffList[i].StaffId, serviceId, 0);
                             System.IO.File.AppendAllText(WorkPath.path + "\\temp.tmp", staffList[i].StaffId + Environment.NewLine);
                         }
@@ -122,13 +122,13 @@ namespace charger.BLL
             if (checkStaffCanWork(StaffId, serviceId))
             {
                 StaffState record = staffStateDal_.getRecordByStaffId(StaffId);
-                if (record.state == StaffStateEnum.rest)
+                if (record.state == StaffStateEnum.free)
                 {
                     record.lastId = record.Id;
                     staffStateDal_.DeleteStaffState(record.Id);
                     record.Id = 0;
                     record.TimeStart = DateTime.Now;
-                    record.serviceMode = ServiceModeEnum.geguan;
+                    record.serviceMode = ServiceModeEnum.lunzhong;
                     record.state = StaffStateEnum.work;
                     staffStateDal_.AddStaffState(record);
                 }
@@ -145,11 +145,11 @@ namespace charger.BLL
             if (checkStaffCanWork(StaffId, serviceId))
             {
                 StaffState record = staffStateDal_.getRecordByStaffId(StaffId);
-                if (record.state == StaffStateEnum.rest)
+                if (record.state == StaffStateEnum.free)
                 {
                     record.lastId = record.Id;
                     record.TimeStart = DateTime.Now;
-                    record.serviceMode = ServiceModeEnum.yuguan;
+                    record.serviceMode = ServiceModeEnum.dianzhong;
                     record.state = StaffStateEnum.work;
                     if (s.AssginWorkRemove == true)
                     {
@@ -174,7 +174,7 @@ namespace charger.BLL
             if (checkStaffCanWork(StaffId, serviceId))
             {
                 StaffState record = staffStateDal_.getRecordByStaffId(StaffId);
-                if (record.state == StaffStateEnum.rest)
+                if (record.state == StaffStateEnum.free)
                 {
                     record.lastId = record.Id;
                     staffStateDal_.DeleteStaffState(record.Id);
@@ -196,7 +196,7 @@ namespace charger.BLL
             if (checkStaffCanWork(StaffId, serviceId))
             {
                 StaffState record = staffStateDal_.getRecordByStaffId(StaffId);
-                if (record.state == StaffStateEnum.rest)
+                if (record.state == StaffStateEnum.free)
                 {
                     record.lastId = record.Id;
                     staffStateDal_.DeleteStaffState(record.Id);
@@ -264,7 +264,7 @@ namespace charger.BLL
                     }
                 }
                 StaffState record = staffStateDal_.getRecordByStaffId(StaffId);
-                record.state = StaffStateEnum.rest;
+                record.state = StaffStateEnum.free;
                 staffStateDal_.ModifyStaffState(record);
 
                 string OperType = "排钟";
@@ -277,7 +277,7 @@ namespace charger.BLL
         void AddStaff(Staff staff)
         {
             StaffState staffState = new StaffState(
-                staff.staffId, staff.staffName, StaffStateEnum.rest);
+                staff.staffId, staff.staffName, StaffStateEnum.free);
             staffStateDal_.AddStaffState(staffState);
         }
 
@@ -293,7 +293,7 @@ namespace charger.BLL
                 string OperType = "排钟";
                 string OperDesc = "员工 " + staffId + " " + (staff_.FindStaffById(staffId).staffName) + " 休假";
                 OperRecord op = new OperRecord(ThisUserRight.UserName, OperType, OperDesc, DateTime.Now);
-                s.state = StaffStateEnum.strap;
+                s.state = StaffStateEnum.rest;
                 Lephone.Data.DbEntry.UsingTransaction(delegate
                 {
                     OperRecordDAL_.AddRecord(op);
@@ -306,9 +306,9 @@ namespace charger.BLL
         {
             
             StaffState s = staffStateDal_.getRecordByStaffId(staffId);
-            if(s.state == StaffStateEnum.strap)
+            if(s.state == StaffStateEnum.rest)
             {
-                s.state = StaffStateEnum.rest;
+                s.state = StaffStateEnum.free;
                
                 {
                     string OperType = "排钟";
@@ -421,7 +421,7 @@ namespace charger.BLL
              List<StaffState> record = staffStateDal_.getAllRecord();
              for (int i = 0; i < record.Count; i++)
                 {
-                    if (record[i].state == StaffStateEnum.strap)
+                    if (record[i].state == StaffStateEnum.rest)
                     {
 
                         Lephone.Data.DbEntry.UsingTransaction(delegate
@@ -431,7 +431,7 @@ namespace charger.BLL
                             staffStateDal_.AddStaffState(record[i]);
                         });
                     }
-                    else if (record[i].state == StaffStateEnum.rest)
+                    else if (record[i].state == StaffStateEnum.free)
                     {
                         break;
                     }
@@ -525,7 +525,7 @@ namespace charger.BLL
                 StaffState record = staffStateDal_.getRecordByStaffId(staffId);
                 staffStateDal_.DeleteStaffState(record.Id);
                 record.Id = record.lastId;
-                record.state = StaffStateEnum.rest;
+                record.state = StaffStateEnum.free;
                 record.TimeStart = DateTime.Parse("1900-01-01");
                 record.TimeEnd = DateTime.Parse("1900-01-01");
                 string inSql = string.Format("insert into [StaffState](Id,StaffId,StaffName, state, TimeStart, TimeEnd, serviceMode, isAppointment, appointmentTime, appointment, lastId)" +
@@ -599,7 +599,7 @@ namespace charger.BLL
                         int seMode = 0;
                         if (staff.serviceMode == ServiceModeEnum.chazhong)
                         {
-                            seMode = ServiceModeEnum.geguan;
+                            seMode = ServiceModeEnum.lunzhong;
                         }
                         else
                         {
@@ -620,11 +620,11 @@ namespace charger.BLL
                         string OperType = "排钟";
                         string OperDesc = "";
                         string OperDesc2 = "员工 " + staff.staffId + " " + (staff_.FindStaffById(staff.staffId).staffName) + " ";
-                        if (staff.serviceMode == ServiceModeEnum.geguan)
+                        if (staff.serviceMode == ServiceModeEnum.lunzhong)
                         {
                             OperDesc = "轮钟";
                         }
-                        else if (staff.serviceMode == ServiceModeEnum.yuguan)
+                        else if (staff.serviceMode == ServiceModeEnum.dianzhong)
                         {
                             OperDesc = "点钟";
 

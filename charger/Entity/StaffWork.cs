@@ -60,8 +60,8 @@ namespace charger
     public static class StaffStateEnum
     {
         public const int work = 1;
-        public const int rest = 2;
-        public const int strap = 3;
+        public const int free = 2;
+        public const int rest = 3;
     }
 
     /// <summary>
@@ -69,8 +69,8 @@ namespace charger
     /// </summary>
     public static class ServiceModeEnum
     {
-        public const int yuguan = 1;
-        public const int geguan = 2;
+        public const int dianzhong = 1;
+        public const int lunzhong = 2;
         public const int nopaizhong = 3;
         public const int chazhong = 4;
     }

@@ -90,11 +90,11 @@ namespace charger
                 lisItem.SubItems.Add(record.Number.ToString());
                 lisItem.SubItems.Add(record.staffName);
                 sMode = null;
-                if (record.mode == ServiceModeEnum.yuguan)
+                if (record.mode == ServiceModeEnum.dianzhong)
                 {
                     sMode = "点钟";
                 }
-                else if (record.mode == ServiceModeEnum.geguan)
+                else if (record.mode == ServiceModeEnum.lunzhong)
                 {
                     sMode = "轮钟";
                 }
@@ -235,11 +235,11 @@ namespace charger
                         {
                             oldMode = "";
                             newMode = "";
-                            if (oldRecord.mode == ServiceModeEnum.yuguan)
+                            if (oldRecord.mode == ServiceModeEnum.dianzhong)
                             {
                                 oldMode = "点钟";
                             }
-                            else if (oldRecord.mode == ServiceModeEnum.geguan)
+                            else if (oldRecord.mode == ServiceModeEnum.lunzhong)
                             {
                                 oldMode = "轮钟";
                             }
@@ -247,11 +247,11 @@ namespace charger
                             {
                                 oldMode = "不排钟";
                             }
-                            if (newCostRecord.mode == ServiceModeEnum.yuguan)
+                            if (newCostRecord.mode == ServiceModeEnum.dianzhong)
                             {
                                 newMode = "点钟";
                             }
-                            else if (newCostRecord.mode == ServiceModeEnum.geguan)
+                            else if (newCostRecord.mode == ServiceModeEnum.lunzhong)
                             {
                                 newMode = "轮钟";
                             }
@@ -296,11 +296,11 @@ namespace charger
                             lvi.SubItems[7].Text = newCostRecord.Number.ToString();
                             lvi.SubItems[8].Text = newCostRecord.staffName;
                             string sMode = null;
-                            if (newCostRecord.mode == ServiceModeEnum.yuguan)
+                            if (newCostRecord.mode == ServiceModeEnum.dianzhong)
                             {
                                 sMode = "点钟";
                             }
-                            else if (newCostRecord.mode == ServiceModeEnum.geguan)
+                            else if (newCostRecord.mode == ServiceModeEnum.lunzhong)
                             {
                                 sMode = "轮钟";
                             }

@@ -47,7 +47,7 @@ namespace charger
             textBoxMoney.Text = costRecord.money.ToString();
             textBoxPresentMoney.Text = costRecord.presentMoney.ToString();
             textBoxOperation.Text = costRecord.operationKind;
-            comboBoxMode.SelectedIndex = costRecord.mode >= ServiceModeEnum.yuguan && costRecord.mode <= ServiceModeEnum.nopaizhong ? costRecord.mode : 0;
+            comboBoxMode.SelectedIndex = costRecord.mode >= ServiceModeEnum.dianzhong && costRecord.mode <= ServiceModeEnum.nopaizhong ? costRecord.mode : 0;
         }
 
         /// <summary>

@@ -80,7 +80,7 @@ namespace charger
 
         public static string ModeText(int mode)
         {
-            return mode == ServiceModeEnum.yuguan ? "点钟" : mode == ServiceModeEnum.geguan ? "轮钟" : mode == ServiceModeEnum.nopaizhong ? "不排钟" : "";
+            return mode == ServiceModeEnum.dianzhong ? "点钟" : mode == ServiceModeEnum.lunzhong ? "轮钟" : mode == ServiceModeEnum.nopaizhong ? "不排钟" : "";
         }
 
         public static string AppraisaiText(int appraisai)

@@ -42,7 +42,7 @@ namespace charger
             List<StaffState> staffStates = StaffAssignWork_.getallStaffState();
             foreach (StaffState staffState in staffStates)
             {
-                if (staffState.state == StaffStateEnum.rest)
+                if (staffState.state == StaffStateEnum.free)
                 {
                     comboBoxStaff.Items.Add(staffState.StaffId + " " + staffState.StaffName);
                 }
@@ -64,11 +64,11 @@ namespace charger
                         item.SubItems.Add(staffWork.number.ToString());
                     }
                     string mode = "";
-                    if (staffWork.serviceMode == ServiceModeEnum.geguan)
+                    if (staffWork.serviceMode == ServiceModeEnum.lunzhong)
                     {
                         mode = "轮钟";
                     }
-                    else if (staffWork.serviceMode == ServiceModeEnum.yuguan)
+                    else if (staffWork.serviceMode == ServiceModeEnum.dianzhong)
                     {
                         mode = "点钟";
                     }
@@ -192,12 +192,12 @@ namespace charger
             {
                 if (comboBoxServiceMode.Text == "轮钟")
                 {
-                    mode = ServiceModeEnum.geguan;
+                    mode = ServiceModeEnum.lunzhong;
                     StaffAssignWork_.Turn(staffid, service_.FindServiceKindByName(comboBoxServiceKind.Text).Id, num);
                 }
                 else if (comboBoxServiceMode.Text == "点钟")
                 {
-                    mode = ServiceModeEnum.yuguan;
+                    mode = ServiceModeEnum.dianzhong;
                     StaffAssignWork_.Assign(staffid, service_.FindServiceKindByName(comboBoxServiceKind.Text).Id, num);
                 }
                 else if (comboBoxServiceMode.Text == "插钟")
